@@ -134,16 +134,26 @@ namespace CytaNo.Tests
         public void Heartbeat_ReachesThePeerWhileTheTitledWindowIsShown()
         {
             NetworkStream stream = Connect();
-            form.Show();
-            Application.DoEvents();
-            engine.InitHeartPackage();
-            Assert.Equal(new byte[] { 0xFF, 0x01, 0x00, 0x20, 0xFF }, Read(stream, 5));
+            // A title of this test's own, so that no other window (the program's) answers the check.
+            string version = Constant.ENGINE_VERSION;
+            Constant.ENGINE_VERSION = form.Text = "engine test " + Guid.NewGuid();
+            try
+            {
+                form.Show();
+                Application.DoEvents();
+                engine.InitHeartPackage();
+                Assert.Equal(new byte[] { 0xFF, 0x01, 0x00, 0x20, 0xFF }, Read(stream, 5));
 
-            engine.StopHeartPackage();
-            form.Close();
-            Application.DoEvents();
-            engine.SendHeartCMD();
-            Assert.False(engine.SendCMD("FF 02 01 05 FF"));
+                engine.StopHeartPackage();
+                form.Close();
+                Application.DoEvents();
+                engine.SendHeartCMD();
+                Assert.False(engine.SendCMD("FF 02 01 05 FF"));
+            }
+            finally
+            {
+                Constant.ENGINE_VERSION = version;
+            }
         }
 
         [Fact]

@@ -70,15 +70,18 @@ namespace VideoSource
                 {
                     HttpWebRequest request = (HttpWebRequest)WebRequest.Create(VideoSource);
                     request.Timeout = 10000;
+                    // A stream holds its connection for good: each gets its own, past the per-host limit.
+                    request.ConnectionGroupName = GetHashCode().ToString();
                     using (response = (HttpWebResponse)request.GetResponse())
                     using (Stream stream = new BufferedStream(response.GetResponseStream()))
                     {
                         ReadFrames(stream);
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     // No address, no camera or a dropped stream: try again a little later.
+                    Console.WriteLine("MJPEG " + VideoSource + ": " + ex.Message);
                 }
                 response = null;
                 for (int i = 0; i < 10 && !stopping; i++) Thread.Sleep(100);

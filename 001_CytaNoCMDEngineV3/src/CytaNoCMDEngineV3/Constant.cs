@@ -113,6 +113,10 @@ namespace CytaNoCMDEngineV3
         /// </summary>
         public static int Angle1Compensate = 60, Angle2Compensate = 5;
         /// <summary>
+        /// 码盘里程系数(每单位距离的脉冲数)
+        /// </summary>
+        public static int MileageCoefficient = 0;
+        /// <summary>
         /// The servo commands start with fixed text instead of empty strings, so they are usable
         /// before any configuration is loaded.
         /// </summary>
@@ -372,6 +376,11 @@ namespace CytaNoCMDEngineV3
         public static string CONFIG_AUTOOPENVIDEO = "AutoOpenVideo:";
         public static string CONFIG_AUTOSETSCREEN = "AutoSetScreen:";
         public static string CONFIG_EXESHELL = "ExeShellPath:";
+        /// <summary>
+        /// 机械臂角度补偿字段
+        /// </summary>
+        public static string CONFIG_ANGLE1_COMPENSATE = "Angle1Compensate:";
+        public static string CONFIG_ANGLE2_COMPENSATE = "Angle2Compensate:";
 
         /// <summary>
         /// The learn keys and send keys come in pairs for the same ten remote-control buttons. Keep

@@ -20,6 +20,15 @@ namespace CytaNo
         static public bool wifistate_losting;
         public static PaintEventArgs cameraeventargs;
         /// <summary>
+        /// 方向码:配置的5字节指令帧(如 "FF003800FF")的指令字节,即第3个字节;不是这样的帧时为-1
+        /// </summary>
+        static int Code(string cmd)
+        {
+            string hex = (cmd ?? "").Replace(" ", "");
+            int code;
+            return hex.Length == 10 && int.TryParse(hex.Substring(4, 2), System.Globalization.NumberStyles.HexNumber, null, out code) ? code : -1;
+        }
+        /// <summary>
         /// All four codes must match one row exactly; a partial match, such as the right forward
         /// and backward codes with swapped or repeated turn codes, falls through to 0.
         /// </summary>
@@ -27,60 +36,60 @@ namespace CytaNo
         {
             // The eight layouts use only 0x30, 0x34, 0x38 and 0x3C; one pair of codes drives
             // straight and the other turns, and each pair can be swapped.
-            if (Constant.CMD_Forward == 0x38 &&
-                Constant.CMD_Backward == 0x3C &&
-                Constant.CMD_TurnLeft == 0x34 &&
-                Constant.CMD_TurnRight == 0x30)//ACTION TYPE 1
+            if (Code(Constant.CMD_Forward) == 0x38 &&
+                Code(Constant.CMD_Backward) == 0x3C &&
+                Code(Constant.CMD_TurnLeft) == 0x34 &&
+                Code(Constant.CMD_TurnRight) == 0x30)//ACTION TYPE 1
             {
                 Constant.ACTION_TYPE = 1;
             }
-            else if (Constant.CMD_Forward == 0x38 &&
-               Constant.CMD_Backward == 0x3C &&
-               Constant.CMD_TurnLeft == 0x30 &&
-               Constant.CMD_TurnRight == 0x34)//ACTION TYPE 2
+            else if (Code(Constant.CMD_Forward) == 0x38 &&
+               Code(Constant.CMD_Backward) == 0x3C &&
+               Code(Constant.CMD_TurnLeft) == 0x30 &&
+               Code(Constant.CMD_TurnRight) == 0x34)//ACTION TYPE 2
             {
                 Constant.ACTION_TYPE = 2;
             }
-            else if (Constant.CMD_Forward == 0x3C &&
-               Constant.CMD_Backward == 0x38 &&
-               Constant.CMD_TurnLeft == 0x34 &&
-               Constant.CMD_TurnRight == 0x30)//ACTION TYPE 3
+            else if (Code(Constant.CMD_Forward) == 0x3C &&
+               Code(Constant.CMD_Backward) == 0x38 &&
+               Code(Constant.CMD_TurnLeft) == 0x34 &&
+               Code(Constant.CMD_TurnRight) == 0x30)//ACTION TYPE 3
             {
                 Constant.ACTION_TYPE = 3;
             }
-            else if (Constant.CMD_Forward == 0x3C &&
-               Constant.CMD_Backward == 0x38 &&
-               Constant.CMD_TurnLeft == 0x30 &&
-               Constant.CMD_TurnRight == 0x34)//ACTION TYPE 4
+            else if (Code(Constant.CMD_Forward) == 0x3C &&
+               Code(Constant.CMD_Backward) == 0x38 &&
+               Code(Constant.CMD_TurnLeft) == 0x30 &&
+               Code(Constant.CMD_TurnRight) == 0x34)//ACTION TYPE 4
             {
                 Constant.ACTION_TYPE = 4;
             }
 
-            else if (Constant.CMD_Forward == 0x34 &&
-               Constant.CMD_Backward == 0x30 &&
-               Constant.CMD_TurnLeft == 0x38 &&
-               Constant.CMD_TurnRight == 0x3C)//ACTION TYPE 5
+            else if (Code(Constant.CMD_Forward) == 0x34 &&
+               Code(Constant.CMD_Backward) == 0x30 &&
+               Code(Constant.CMD_TurnLeft) == 0x38 &&
+               Code(Constant.CMD_TurnRight) == 0x3C)//ACTION TYPE 5
             {
                 Constant.ACTION_TYPE = 5;
             }
-            else if (Constant.CMD_Forward == 0x34 &&
-               Constant.CMD_Backward == 0x30 &&
-               Constant.CMD_TurnLeft == 0x3C &&
-               Constant.CMD_TurnRight == 0x38)//ACTION TYPE 6
+            else if (Code(Constant.CMD_Forward) == 0x34 &&
+               Code(Constant.CMD_Backward) == 0x30 &&
+               Code(Constant.CMD_TurnLeft) == 0x3C &&
+               Code(Constant.CMD_TurnRight) == 0x38)//ACTION TYPE 6
             {
                 Constant.ACTION_TYPE = 6;
             }
-            else if (Constant.CMD_Forward == 0x30 &&
-               Constant.CMD_Backward == 0x34 &&
-               Constant.CMD_TurnLeft == 0x38 &&
-               Constant.CMD_TurnRight == 0x3C)//ACTION TYPE 7
+            else if (Code(Constant.CMD_Forward) == 0x30 &&
+               Code(Constant.CMD_Backward) == 0x34 &&
+               Code(Constant.CMD_TurnLeft) == 0x38 &&
+               Code(Constant.CMD_TurnRight) == 0x3C)//ACTION TYPE 7
             {
                 Constant.ACTION_TYPE = 7;
             }
-            else if (Constant.CMD_Forward == 0x30 &&
-               Constant.CMD_Backward == 0x34 &&
-               Constant.CMD_TurnLeft == 0x3C &&
-               Constant.CMD_TurnRight == 0x38)//ACTION TYPE 8
+            else if (Code(Constant.CMD_Forward) == 0x30 &&
+               Code(Constant.CMD_Backward) == 0x34 &&
+               Code(Constant.CMD_TurnLeft) == 0x3C &&
+               Code(Constant.CMD_TurnRight) == 0x38)//ACTION TYPE 8
             {
                 Constant.ACTION_TYPE = 8;
             }

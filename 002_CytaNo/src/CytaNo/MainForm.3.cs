@@ -12,13 +12,10 @@ using CytaNoCMDEngineV3;
 using CytaNo;
 using DevComponents.DotNetBar.Controls;
 using AForge.Video.FFMPEG;
-using AForge.Imaging.Filters;
 using System.Media;
-using MultiLanguage;
 using CytaNo.Common;
 using CytaNo.Fighting;
 using System.IO.Ports;
-using CytaNo.Speech;
 using System.Timers;
 
 namespace CytaNo
@@ -137,7 +134,7 @@ namespace CytaNo
 
         private void InitDataCallBack()
         {
-            RobotEngine.Setcallbackvalue += new CytaNoCMDEngineV3.SetCallBackDataValue(DataCallBack);
+            RobotEngine.Setcallbackvalue += new CytaNoCMDEngineV3.CytaNoCMDEngineV3.SetCallBackDataValue(DataCallBack);
         }
 
         /// <summary>
@@ -328,9 +325,9 @@ namespace CytaNo
                 }
                 else if (CallbackDataValue[0]==0xa8)
                 {
-                    // Type 0xa8 is passed to the receiveACK delegate. This throws if no handler is
-                    // attached.
-                    receiveACK.Invoke(true);
+                    // Type 0xa8 is passed to the Setpathpainningcallbackvalue event. This throws if
+                    // no handler is attached.
+                    Setpathpainningcallbackvalue.Invoke(true);
                 }
                 else
                 {

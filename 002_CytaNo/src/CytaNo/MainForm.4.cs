@@ -5,32 +5,22 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 
-using CommandEngine;
 using motion;
 using VideoSource;
 using JoystickInterface;
 using System.Management;
 
 using Microsoft.Win32;
-using System.Windows.Interop;
 using DevComponents.DotNetBar;
-using CytaNo.API;
 using MultilangXML;
-using CytaNo.Face;
 using System.Media;
 using CytaNoCMDEngineV3;
 using CytaNo.Fighting;
 using System.Timers;
 using System.Drawing.Imaging;
-using Tiger.Video.VFW;
 using Routrek.SSHC;
 
-using System.Windows.Media;
-using Bean;
 
-using RobotV4;
-using CytaNo.RemoteLoad;
-using CytaNo.voice;
 using CytaNo.Common;
 
 namespace CytaNo
@@ -315,7 +305,7 @@ namespace CytaNo
         /// </summary>
         /// <param name="source"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OpenVideoSource(IVideoSource source, CameraWindow mCameraWindow)
+        private void OpenVideoSource(IVideoSource source, motion.CameraWindow mCameraWindow)
         {
 
             this.Cursor = Cursors.WaitCursor;
@@ -361,7 +351,7 @@ namespace CytaNo
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void StopCamera(CameraWindow mCameraWindow)
+        private void StopCamera(motion.CameraWindow mCameraWindow)
         {
             Camera camera = mCameraWindow.Camera;
 
@@ -629,12 +619,12 @@ namespace CytaNo
                 // A distance of 3 or less is drawn in red and anything greater in green, both at
                 // the same spot.
                 if(ProgressBar1.Value <= 3 )
-                    e.Graphics.DrawString(MessageResource["meter"] + ProgressBar1.Value,
+                    e.Graphics.DrawString((string)MessageResource["meter"] + ProgressBar1.Value,
                     new System.Drawing.Font("Arial", 10),
                     new System.Drawing.SolidBrush(System.Drawing.Color.Red),
                     new PointF(cameraWindow1.Width / 2 + 150, 10));
                 else
-                    e.Graphics.DrawString(MessageResource["meter"] + ProgressBar1.Value,
+                    e.Graphics.DrawString((string)MessageResource["meter"] + ProgressBar1.Value,
                     new System.Drawing.Font("Arial", 10),
                     new System.Drawing.SolidBrush(System.Drawing.Color.Green),
                     new PointF(cameraWindow1.Width / 2 + 150, 10));

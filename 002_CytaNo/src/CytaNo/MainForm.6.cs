@@ -4,13 +4,11 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Media;
-using Robot2.Properties;
 
 using motion;
 using AForge.Video.FFMPEG;
 using CytaNoCMDEngineV3;
 using CytaNo.Fighting;
-using CytaNo.Core;
 using CytaNo.Common;
 using System.Management;
 
@@ -645,7 +643,7 @@ namespace CytaNo
         {
             // Only one referee client is created. Later clicks bring the existing one to the
             // front.
-            if (this.RoboWarriors_Form == null)
+            if (RoboWarriors_Form == null)
             {
                 RoboWarriors_Form = new RoboWarriors_Client();
                 RoboWarriors_Form.Show();
@@ -654,7 +652,7 @@ namespace CytaNo
                 RobotFightingConstant.FIGHTING_MODE = true;
                 InitRobotWarriorsValue();
                 this.cameraWindow1.ContextMenuStrip = null;
-                robotFighting = this.RoboWarriors_Form;
+                robotFighting = RoboWarriors_Form;
                 // The handler is attached only once, together with the single client, so it never
                 // stacks.
                 robotFighting.DropBlood+=new LifeEventHandler(robotFighting_DropBlood);

@@ -222,7 +222,9 @@ namespace CytaNo
             this.tabItem11.AttachedControl = this.tabControlPanel6;
             this.tabItem11.Name = EncodedStrings.Reader.Get(14798);
             this.tabItem11.Text = EncodedStrings.Reader.Get(14820);
+#if WPF
             this.tabControlPanel9.Controls.Add(this.elementHost2);
+#endif
             this.tabControlPanel9.Controls.Add(this.label5);
             this.tabControlPanel9.Controls.Add(this.label_wrist);
             this.tabControlPanel9.Controls.Add(this.Scrollbar_Wrist);
@@ -231,7 +233,9 @@ namespace CytaNo
             this.tabControlPanel9.Controls.Add(this.label6);
             this.tabControlPanel9.Controls.Add(this.tbAngle2Compensate);
             this.tabControlPanel9.Controls.Add(this.tbAngle1Compensate);
+#if WPF
             this.tabControlPanel9.Controls.Add(this.elementHost1);
+#endif
             this.tabControlPanel9.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControlPanel9.Location = new System.Drawing.Point(0, 29);
             this.tabControlPanel9.Margin = new System.Windows.Forms.Padding(4);
@@ -246,12 +250,14 @@ namespace CytaNo
             this.tabControlPanel9.Style.GradientAngle = 90;
             this.tabControlPanel9.TabIndex = 4;
             this.tabControlPanel9.TabItem = this.ARMControl;
+#if WPF
             this.elementHost2.Location = new System.Drawing.Point(206, 206);
             this.elementHost2.Name = EncodedStrings.Reader.Get(14868);
             this.elementHost2.Size = new System.Drawing.Size(240, 190);
             this.elementHost2.TabIndex = 13;
             this.elementHost2.Text = EncodedStrings.Reader.Get(14868);
             this.elementHost2.Child = this.virtualHand1;
+#endif
             this.label5.BackColor = System.Drawing.Color.FromArgb(66, 100, 255);
             this.label5.Location = new System.Drawing.Point(35, 281);
             this.label5.Name = EncodedStrings.Reader.Get(4832);
@@ -309,6 +315,7 @@ namespace CytaNo
             this.tbAngle1Compensate.TabIndex = 9;
             this.tbAngle1Compensate.Text = EncodedStrings.Reader.Get(15114);
             this.tbAngle1Compensate.TextChanged += new System.EventHandler(this.tbAngle1Compensate_TextChanged);
+#if WPF
             this.elementHost1.BackColor = System.Drawing.SystemColors.Control;
             this.elementHost1.Location = new System.Drawing.Point(11, 0);
             this.elementHost1.Margin = new System.Windows.Forms.Padding(4);
@@ -317,6 +324,7 @@ namespace CytaNo
             this.elementHost1.TabIndex = 0;
             this.elementHost1.Text = EncodedStrings.Reader.Get(15122);
             this.elementHost1.Child = this.virtualArm1;
+#endif
             this.ARMControl.AttachedControl = this.tabControlPanel9;
             this.ARMControl.Name = EncodedStrings.Reader.Get(15150);
             this.ARMControl.Text = EncodedStrings.Reader.Get(15174);
@@ -329,8 +337,10 @@ namespace CytaNo
             this.tabControlPanel11.Controls.Add(this.label23);
             this.tabControlPanel11.Controls.Add(this.textBox1);
             this.tabControlPanel11.Controls.Add(this.textBox2);
+#if WPF
             this.tabControlPanel11.Controls.Add(this.elementHost4);
             this.tabControlPanel11.Controls.Add(this.elementHost3);
+#endif
             this.tabControlPanel11.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControlPanel11.Location = new System.Drawing.Point(0, 29);
             this.tabControlPanel11.Name = EncodedStrings.Reader.Get(15188);
@@ -355,9 +365,7 @@ namespace CytaNo
             this.lbKnob_Base.DrawRatio = 0.315F;
             this.lbKnob_Base.IndicatorColor = System.Drawing.Color.Red;
             this.lbKnob_Base.IndicatorOffset = 10F;
-            this.lbKnob_Base.KnobCenter = (System.Drawing.PointF)resources.GetObject(EncodedStrings.Reader.Get(15238));
             this.lbKnob_Base.KnobColor = System.Drawing.Color.Black;
-            this.lbKnob_Base.KnobRect = (System.Drawing.RectangleF)resources.GetObject(EncodedStrings.Reader.Get(15286));
             this.lbKnob_Base.Location = new System.Drawing.Point(181, 357);
             this.lbKnob_Base.MaxValue = 180F;
             this.lbKnob_Base.MinValue = 1F;
@@ -417,6 +425,7 @@ namespace CytaNo
             this.textBox2.Size = new System.Drawing.Size(49, 25);
             this.textBox2.TabIndex = 18;
             this.textBox2.Text = EncodedStrings.Reader.Get(15114);
+#if WPF
             this.elementHost4.Location = new System.Drawing.Point(277, 223);
             this.elementHost4.Name = EncodedStrings.Reader.Get(15422);
             this.elementHost4.Size = new System.Drawing.Size(190, 151);
@@ -429,6 +438,7 @@ namespace CytaNo
             this.elementHost3.TabIndex = 0;
             this.elementHost3.Text = EncodedStrings.Reader.Get(15450);
             this.elementHost3.Child = this.virtualArm61;
+#endif
             this.ArmControl6.AttachedControl = this.tabControlPanel11;
             this.ArmControl6.Name = EncodedStrings.Reader.Get(15478);
             this.ArmControl6.Text = EncodedStrings.Reader.Get(15504);

@@ -14,18 +14,10 @@ using System.Net.NetworkInformation;
 using MultilangXML;
 
 using JoystickInterface;
-using CommandLib;
-using Tiger.Video.VFW;
-using CytaNo.Motion;
-using Blaney.Widgets;
-using Blaney.Sensors;
 using System.Management;
 using System.Security;
 using System.Media;
-using CytaNo.OSD;
-using AForge.Imaging.Filters;
 using static System.Net.WebRequestMethods;
-using CytaNo.Communication;
 
 using IRobotFighting = CytaNo.Fighting.IRobotFighting;
 
@@ -247,8 +239,10 @@ namespace CytaNo
         private System.Windows.Forms.Timer timer_shot;
         private DevComponents.DotNetBar.TabControlPanel tabControlPanel9;
         private DevComponents.DotNetBar.TabItem ARMControl;
+#if WPF
         private System.Windows.Forms.Integration.ElementHost elementHost1;
         private 模拟机械手.VirtualArm virtualArm1;
+#endif
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.TextBox tbAngle2Compensate;
@@ -289,8 +283,10 @@ namespace CytaNo
         private System.Windows.Forms.Label label14;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.Label label16;
+#if WPF
         private System.Windows.Forms.Integration.ElementHost elementHost2;
         private 机械手.VirtualHand virtualHand1;
+#endif
         private System.Windows.Forms.Label label_wrist;
         private System.Windows.Forms.HScrollBar Scrollbar_Wrist;
         private System.Windows.Forms.Label label4;
@@ -357,8 +353,10 @@ namespace CytaNo
         private System.Windows.Forms.LinkLabel linkLabelAPPStore;
         private DevComponents.DotNetBar.TabControlPanel tabControlPanel11;
         private DevComponents.DotNetBar.TabItem ArmControl6;
+#if WPF
         private System.Windows.Forms.Integration.ElementHost elementHost3;
         private VirtualArmV2.VirtualArm6 virtualArm61;
+#endif
         private System.Windows.Forms.Label label20;
         private System.Windows.Forms.HScrollBar hScrollBar1;
         private System.Windows.Forms.Label label21;
@@ -366,8 +364,10 @@ namespace CytaNo
         private System.Windows.Forms.Label label23;
         private System.Windows.Forms.TextBox textBox1;
         private System.Windows.Forms.TextBox textBox2;
+#if WPF
         private System.Windows.Forms.Integration.ElementHost elementHost4;
         private 机械手.VirtualHand virtualHand2;
+#endif
         private LBSoft.IndustrialCtrls.Knobs.LBKnob lbKnob_Base;
         private System.Windows.Forms.ToolStripMenuItem 法语ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 西班牙语ToolStripMenuItem;
@@ -508,7 +508,9 @@ namespace CytaNo
 
         private void ArmAngleCallbackInit()
         {
+#if WPF
             virtualArm1.ArmMovingCallback += new 模拟机械手.VirtualArm.OnArmMoving(Varm_ArmMovingCallback);
+#endif
         }
 
         /// <summary>
@@ -528,8 +530,10 @@ namespace CytaNo
         /// </summary>
         private void HandAngleCallbackInit()
         {
+#if WPF
             virtualHand1.HandMovingCallback += new 机械手.VirtualHand.OnHandMoving(Vhand_HandMovingCallback);
             virtualHand2.HandMovingCallback += new 机械手.VirtualHand.OnHandMoving(Vhand_HandMovingCallback);
+#endif
         }
 
         /// <summary>

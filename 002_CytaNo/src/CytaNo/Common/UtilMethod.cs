@@ -8,7 +8,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using LBSoft.IndustrialCtrls.Buttons.LBLed;
 using LEDNumber;
 using Microsoft.Win32;
 using motion;
@@ -102,7 +101,7 @@ namespace CytaNo.Common
         /// <param name="sb"></param>
         /// <param name="ln"></param>
         /// <param name="RobotEngine"></param>
-        public static void GearsSendCommand(CheckBoxX cb, VScrollBarAdv sb, LEDNumber.LEDNumber ln, CytaNoCMDEngineV3 RobotEngine)
+        public static void GearsSendCommand(CheckBoxX cb, VScrollBarAdv sb, LEDNumber.LEDNumber ln, CytaNoCMDEngineV3.CytaNoCMDEngineV3 RobotEngine)
         {
             int newvalue = 0;
             if (cb.Checked)
@@ -127,7 +126,7 @@ namespace CytaNo.Common
         /// <param name="ln"></param>
         /// <param name="RobotEngine"></param>
         /// <param name="cw"></param>
-        public static void GearsSendCommand(CheckBoxX cb, VScrollBarAdv sb, LEDNumber.LEDNumber ln, CytaNoCMDEngineV3 RobotEngine,CameraWindow cw)
+        public static void GearsSendCommand(CheckBoxX cb, VScrollBarAdv sb, LEDNumber.LEDNumber ln, CytaNoCMDEngineV3.CytaNoCMDEngineV3 RobotEngine,motion.CameraWindow cw)
         {
             double angle = 0;
 
@@ -162,7 +161,7 @@ namespace CytaNo.Common
         /// 提交舵机的默认值到下位机
         /// </summary>
         /// <param name="RobotEngine"></param>
-        public static void GearStandby(CytaNoCMDEngineV3 RobotEngine)
+        public static void GearStandby(CytaNoCMDEngineV3.CytaNoCMDEngineV3 RobotEngine)
         {
             var GearArray = new object[16];
 

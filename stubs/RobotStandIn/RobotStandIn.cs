@@ -1,0 +1,145 @@
+// Stand-in for the robot's board, its camera and the licence server, for trying and testing the program here:
+// - command port (127.0.0.1:8030 by default): prints each frame received as hex; each line typed on the console
+//   (e.g. "FF 03 10 20 FF") is sent as bytes to the connected program;
+// - camera (http://127.0.0.1:8080/?action=stream): an MJPEG stream of generated frames with a moving ball;
+// - licence server (127.0.0.1:8031): answers every request with REFUSED.
+// Usage: mono RobotStandIn.exe [commandPort] [cameraPort] [licencePort]
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace RobotStandIn
+{
+    public static class Program
+    {
+        static readonly List<NetworkStream> programs = new List<NetworkStream>();
+
+        public static void Main(string[] args)
+        {
+            int commandPort = args.Length > 0 ? int.Parse(args[0]) : 8030;
+            int cameraPort = args.Length > 1 ? int.Parse(args[1]) : 8080;
+            int licencePort = args.Length > 2 ? int.Parse(args[2]) : 8031;
+            Serve(commandPort, Command);
+            Serve(cameraPort, Camera);
+            Serve(licencePort, Licence);
+            Console.WriteLine("robot stand-in: commands 127.0.0.1:" + commandPort + ", camera http://127.0.0.1:" + cameraPort + "/?action=stream, licence 127.0.0.1:" + licencePort);
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                byte[] frame = Hex(line);
+                if (frame == null)
+                {
+                    Console.WriteLine("not hex: " + line);
+                    continue;
+                }
+                lock (programs)
+                {
+                    foreach (NetworkStream stream in programs.ToArray())
+                    {
+                        try { stream.Write(frame, 0, frame.Length); }
+                        catch (IOException) { programs.Remove(stream); }
+                    }
+                }
+                Console.WriteLine("sent " + BitConverter.ToString(frame).Replace("-", " "));
+            }
+            Thread.Sleep(Timeout.Infinite);
+        }
+
+        static byte[] Hex(string text)
+        {
+            string hex = text.Replace(" ", "").Trim();
+            if (hex.Length == 0 || hex.Length % 2 != 0) return null;
+            byte[] bytes = new byte[hex.Length / 2];
+            for (int i = 0; i < bytes.Length; i++)
+            {
+                if (!byte.TryParse(hex.Substring(2 * i, 2), System.Globalization.NumberStyles.HexNumber, null, out bytes[i])) return null;
+            }
+            return bytes;
+        }
+
+        static void Serve(int port, Action<TcpClient> handle)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            Thread accept = new Thread(() =>
+            {
+                while (true)
+                {
+                    TcpClient client = listener.AcceptTcpClient();
+                    new Thread(() => { using (client) { try { handle(client); } catch (Exception) { } } }) { IsBackground = true }.Start();
+                }
+            });
+            accept.IsBackground = true;
+            accept.Start();
+        }
+
+        /// <summary>Prints the frames FF a b c FF the program sends, one line each.</summary>
+        static void Command(TcpClient client)
+        {
+            NetworkStream stream = client.GetStream();
+            lock (programs) programs.Add(stream);
+            Console.WriteLine("program connected");
+            List<byte> frame = new List<byte>();
+            int b;
+            while ((b = stream.ReadByte()) >= 0)
+            {
+                if (frame.Count == 0 && b != 0xFF) continue;
+                frame.Add((byte)b);
+                if (frame.Count == 5)
+                {
+                    Console.WriteLine("received " + BitConverter.ToString(frame.ToArray()).Replace("-", " "));
+                    frame.Clear();
+                }
+            }
+            lock (programs) programs.Remove(stream);
+            Console.WriteLine("program disconnected");
+        }
+
+        /// <summary>An MJPEG stream at about 10 frames a second: a ball crossing a grey field, and the frame number.</summary>
+        static void Camera(TcpClient client)
+        {
+            NetworkStream stream = client.GetStream();
+            new StreamReader(stream).ReadLine();
+            byte[] header = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Type: multipart/x-mixed-replace; boundary=frame\r\n\r\n");
+            stream.Write(header, 0, header.Length);
+            using (Bitmap bitmap = new Bitmap(640, 480))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            using (Font font = new Font(FontFamily.GenericSansSerif, 20))
+            {
+                for (int n = 0; ; n++)
+                {
+                    g.Clear(Color.DimGray);
+                    g.FillEllipse(Brushes.Orange, 40 + (n * 12) % 520, 180, 80, 80);
+                    g.DrawString("frame " + n, font, Brushes.White, 10, 10);
+                    byte[] jpeg;
+                    using (MemoryStream memory = new MemoryStream())
+                    {
+                        bitmap.Save(memory, ImageFormat.Jpeg);
+                        jpeg = memory.ToArray();
+                    }
+                    byte[] part = Encoding.ASCII.GetBytes("--frame\r\nContent-Type: image/jpeg\r\nContent-Length: " + jpeg.Length + "\r\n\r\n");
+                    stream.Write(part, 0, part.Length);
+                    stream.Write(jpeg, 0, jpeg.Length);
+                    stream.Write(new byte[] { 13, 10 }, 0, 2);
+                    Thread.Sleep(100);
+                }
+            }
+        }
+
+        /// <summary>The licence server stand-in refuses every request.</summary>
+        static void Licence(TcpClient client)
+        {
+            NetworkStream stream = client.GetStream();
+            string request = new StreamReader(stream).ReadLine();
+            Console.WriteLine("licence request: " + request + " -> REFUSED");
+            byte[] answer = Encoding.ASCII.GetBytes("REFUSED\n");
+            stream.Write(answer, 0, answer.Length);
+        }
+    }
+}
