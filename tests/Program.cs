@@ -1,14 +1,16 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using CytaNoCMDEngineV3;
 
 namespace CytaNo.Tests
 {
     /// <summary>
-    /// The program's main window, built once as Main builds it and shown, for every test that drives it. Closing it
-    /// would end the test host (MainForm_FormClosing kills the process), so it stays open.
+    /// The program's main window, built once as Main builds it and run by Application.Run on a UI thread of its own,
+    /// for every test that drives it; tests hand their steps to that thread. Closing the window would end the test
+    /// host (MainForm_FormClosing kills the process), so it stays open.
     /// </summary>
     static class Program
     {
@@ -22,17 +24,44 @@ namespace CytaNo.Tests
                 {
                     // The program's files sit beside it; here that is the test folder, not the test host's.
                     Constant.ConfigFileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config.Info");
-                    mainForm = new MainForm();
-                    mainForm.Show();
-                    Application.DoEvents();
+                    ManualResetEvent loaded = new ManualResetEvent(false);
+                    Thread ui = new Thread(() =>
+                    {
+                        MainForm form = new MainForm();
+                        form.Load += delegate { mainForm = form; };
+                        form.Shown += delegate { loaded.Set(); };
+                        Application.Run(form);
+                    });
+                    ui.SetApartmentState(ApartmentState.STA);
+                    ui.IsBackground = true;
+                    ui.Start();
+                    loaded.WaitOne(30000);
                 }
                 return mainForm;
             }
         }
 
+        /// <summary>Runs the step on the window's UI thread and waits for it.</summary>
+        public static void Run(Action step)
+        {
+            MainForm.Invoke(step);
+        }
+
         public static T Field<T>(string name)
         {
             return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(MainForm);
+        }
+
+        /// <summary>Calls one of the window's own methods (an event handler, an init step) on its UI thread.</summary>
+        public static void Call(string method, params object[] arguments)
+        {
+            Run(() => typeof(MainForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(MainForm, arguments));
+        }
+
+        /// <summary>Raises a control's event as the user would, through its On... method, on the UI thread.</summary>
+        public static void Raise(Control control, string onEvent, EventArgs e)
+        {
+            Run(() => control.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e }));
         }
     }
 }

@@ -326,10 +326,10 @@ namespace CytaNoCMDEngineV3
                     // a write failure is never reflected in the return value.
                     Thread thr = new Thread(delegate()
                     {
-                        // HexStringToByteArray returns null on bad input after showing a box.
+                        // CommandBytes returns null on malformed hex after showing a box.
                         // ns.Write then throws on null, and that failure is reported through
                         // BeginSendMessage's catch.
-                        byte[] CMD_SEND = HexStringToByteArray(CMD_Custom.ToString());
+                        byte[] CMD_SEND = CommandBytes(CMD_Custom.ToString());
                         BeginSendMessage(CMD_SEND);
                     });
                     thr.Start();
@@ -339,7 +339,7 @@ namespace CytaNoCMDEngineV3
                 {
                     // The serial path writes on the calling thread, unlike the TCP path. A
                     // malformed string gives null here and nothing is written.
-                    SendDataInComm(Constant.BTCom, CMD_Custom);
+                    SendDataInComm(Constant.BTCom, CommandBytes(CMD_Custom));
                     return true;
                 }
                 else
@@ -351,6 +351,14 @@ namespace CytaNoCMDEngineV3
             else
                 return false;
 
+        }
+        /// <summary>
+        /// 指令字符串转字节:十六进制字符串(如 "FF010000FF")按其字节;含其他字符的文本指令
+        /// (如 "CMD_SERVO_RESET")按ASCII字符
+        /// </summary>
+        private byte[] CommandBytes(string CMD_Custom)
+        {
+            return Regex.IsMatch(CMD_Custom, "^[0-9A-Fa-f ]*$") ? HexStringToByteArray(CMD_Custom) : Encoding.ASCII.GetBytes(CMD_Custom);
         }
         /// <summary>
         /// 十六进制字节发送

@@ -111,19 +111,19 @@ namespace CytaNo
                 // minus the value inside GetTarget.
                 GetTarget(CallbackDataValue[1] * 2, CallbackDataValue[2]);
                 
-                // A zero in byte 3 or byte 4 means nothing changes for that part. Only non-zero
-                // values are passed to SetE4UIPart.
-                if (CallbackDataValue[3]!=0x00)
+                // The engine hands over three bytes: the angle (byte 2) and the distance (byte 1)
+                // also go to the two radar meters. A zero means nothing changes for that part.
+                if (CallbackDataValue[2]!=0x00)
                 {
 
-                    SetE4UIPart(2, Convert.ToInt32(CallbackDataValue[3]));
+                    SetE4UIPart(2, Convert.ToInt32(CallbackDataValue[2]));
                 }
                 
 
-                if (CallbackDataValue[4] != 0x00)
+                if (CallbackDataValue[1] != 0x00)
                 {
 
-                    SetE4UIPart(4, Convert.ToInt32(CallbackDataValue[4]));
+                    SetE4UIPart(4, Convert.ToInt32(CallbackDataValue[1]));
                 }
                 
             }));

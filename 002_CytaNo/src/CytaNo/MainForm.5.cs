@@ -648,11 +648,11 @@ namespace CytaNo
             // makes the robot learn the key, unchecked makes it send the learned key.
             if (ButtonLearnOrSend.Checked == true)
             {
-                RobotEngine.SendCMD(Constant.RC_UP_LEARN);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_UP_LEARN));
             }
             else
             {
-                RobotEngine.SendCMD(Constant.RC_UP_SEND);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_UP_SEND));
             }
 
         }
@@ -666,11 +666,11 @@ namespace CytaNo
             // Left key, with the learn or send choice set by ButtonLearnOrSend as for the up key.
             if (ButtonLearnOrSend.Checked == true)
             {
-                RobotEngine.SendCMD(Constant.RC_LEFT_LEARN);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_LEFT_LEARN));
             }
             else
             {
-                RobotEngine.SendCMD(Constant.RC_LEFT_SEND);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_LEFT_SEND));
             }
 
         }
@@ -683,11 +683,11 @@ namespace CytaNo
             // Right key, with the learn or send choice set by ButtonLearnOrSend.
             if (ButtonLearnOrSend.Checked == true)
             {
-                RobotEngine.SendCMD(Constant.RC_RIGHT_LEARN);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_RIGHT_LEARN));
             }
             else
             {
-                RobotEngine.SendCMD(Constant.RC_RIGHT_SEND);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_RIGHT_SEND));
             }
         }
 
@@ -697,11 +697,11 @@ namespace CytaNo
             // Down key, with the learn or send choice set by ButtonLearnOrSend.
             if (ButtonLearnOrSend.Checked == true)
             {
-                RobotEngine.SendCMD(Constant.RC_DOWN_LEARN);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_DOWN_LEARN));
             }
             else
             {
-                RobotEngine.SendCMD(Constant.RC_DOWN_SEND);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_DOWN_SEND));
             }
         }
 
@@ -713,11 +713,11 @@ namespace CytaNo
             // Channel up, with the learn or send choice set by ButtonLearnOrSend.
             if (ButtonLearnOrSend.Checked == true)
             {
-                RobotEngine.SendCMD(Constant.RC_CHANNELUP_LEARN);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_CHANNELUP_LEARN));
             }
             else
             {
-                RobotEngine.SendCMD(Constant.RC_CHANNELUP_SEND);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_CHANNELUP_SEND));
             }
         }
 
@@ -728,11 +728,11 @@ namespace CytaNo
             // Channel down, with the learn or send choice set by ButtonLearnOrSend.
             if (ButtonLearnOrSend.Checked == true)
             {
-                RobotEngine.SendCMD(Constant.RC_CHANNELDOWN_LEARN);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_CHANNELDOWN_LEARN));
             }
             else
             {
-                RobotEngine.SendCMD(Constant.RC_CHANNELDOWN_SEND);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_CHANNELDOWN_SEND));
             }
         }
 
@@ -742,11 +742,11 @@ namespace CytaNo
             // Back key, with the learn or send choice set by ButtonLearnOrSend.
             if (ButtonLearnOrSend.Checked == true)
             {
-                RobotEngine.SendCMD(Constant.RC_BACK_LEARN);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_BACK_LEARN));
             }
             else
             {
-                RobotEngine.SendCMD(Constant.RC_BACK_SEND);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_BACK_SEND));
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -755,11 +755,11 @@ namespace CytaNo
             // Volume up, with the learn or send choice set by ButtonLearnOrSend.
             if (ButtonLearnOrSend.Checked == true)
             {
-                RobotEngine.SendCMD(Constant.RC_VOLUMEUP_LEARN);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_VOLUMEUP_LEARN));
             }
             else
             {
-                RobotEngine.SendCMD(Constant.RC_VOLUMEUP_SEND);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_VOLUMEUP_SEND));
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -768,11 +768,11 @@ namespace CytaNo
             // Volume down, with the learn or send choice set by ButtonLearnOrSend.
             if (ButtonLearnOrSend.Checked == true)
             {
-                RobotEngine.SendCMD(Constant.RC_VOLUMEDOWN_LEARN);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_VOLUMEDOWN_LEARN));
             }
             else
             {
-                RobotEngine.SendCMD(Constant.RC_VOLUMEDOWN_SEND);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_VOLUMEDOWN_SEND));
             }
         }
 
@@ -782,11 +782,11 @@ namespace CytaNo
             // OK key, with the learn or send choice set by ButtonLearnOrSend.
             if (ButtonLearnOrSend.Checked == true)
             {
-                RobotEngine.SendCMD(Constant.RC_OK_LEARN);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_OK_LEARN));
             }
             else
             {
-                RobotEngine.SendCMD(Constant.RC_OK_SEND);
+                RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_OK_SEND));
             }
         }
 

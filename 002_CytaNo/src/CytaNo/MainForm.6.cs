@@ -459,7 +459,7 @@ namespace CytaNo
                 Constant.Angle1Compensate = int.Parse(tbAngle1Compensate.Text);
                 // The value is applied and saved only when the text passes IsNumber. int.Parse can
                 // still throw if the number is out of int range.
-                ConfigTools.SaveConfig("Angle1Compensate", tbAngle1Compensate.Text);
+                ConfigTools.SaveConfig(Constant.CONFIG_ANGLE1_COMPENSATE, tbAngle1Compensate.Text);
             }
         }
 
@@ -468,7 +468,7 @@ namespace CytaNo
             if (UtilMethod.IsNumber(tbAngle2Compensate.Text))
             {
                 Constant.Angle2Compensate = int.Parse(tbAngle2Compensate.Text);
-                ConfigTools.SaveConfig("Angle2Compensate", tbAngle2Compensate.Text);
+                ConfigTools.SaveConfig(Constant.CONFIG_ANGLE2_COMPENSATE, tbAngle2Compensate.Text);
             }
         }
 
@@ -673,7 +673,7 @@ namespace CytaNo
 
             this.cameraWindow1.ContextMenuStrip = null;
             //发送对战模式信号
-            if (!RobotEngine.SendCMD(RobotFightingConstant.FIGHTING_INITDATA))
+            if (!RobotEngine.SendCMD(RobotEngine.CreateData(RobotFightingConstant.FIGHTING_INITDATA_CMD, 0, 0)))
             {
                 // If the fighting-mode start signal cannot be sent, the fighting state is undone,
                 // so the UI never shows fighting mode without the car knowing.

@@ -83,14 +83,14 @@ namespace CytaNo.Common
         }
 
         /// <summary>
-        ///     判断字符串是否含有非数字字符
+        ///     判断字符串是否全是数字(非空)
         /// </summary>
         /// <param name="strNumber"></param>
         /// <returns></returns>
         public static bool IsNumber(string strNumber)
         {
-            var ps = new Regex(@"^[0-9]*$");
-            return !ps.IsMatch(strNumber);
+            var ps = new Regex(@"^[0-9]+$");
+            return ps.IsMatch(strNumber);
         }
 
 

@@ -1,0 +1,306 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Windows.Forms;
+using CytaNo.Common;
+using CytaNoCMDEngineV3;
+using Xunit;
+
+namespace CytaNo.Tests
+{
+    /// <summary>Robot link, driving, servos and incoming data, through the main window as Main builds it.</summary>
+    public class RobotLinkTests
+    {
+        readonly RobotPeer robot = RobotPeer.Shared;
+
+        static T Control<T>(string name)
+        {
+            return Program.Field<T>(name);
+        }
+
+        static void Click(string menuItem)
+        {
+            Program.Run(() => Control<ToolStripMenuItem>(menuItem).PerformClick());
+        }
+
+        [Fact]
+        public void WiFi_ConnectsStartsTheHeartbeatAndSetsTheMotorType_ARefusedLinkStaysUnlinked()
+        {
+            MainForm form = Program.MainForm;
+            TcpPortClosed(out string closedPort);
+            Constant.ControlType = (int)Constant.ControlMode.None;
+            Constant.Port = closedPort;
+            using (ModalBoxes boxes = new ModalBoxes())
+            {
+                Click("wIFIModeToolStripMenuItem");
+                Assert.Equal(new[] { "Connection failed" }, boxes.Captions);
+            }
+            Assert.Equal(2, Constant.ControlType);
+            Assert.Equal("Connecting to the robot…", Control<ToolStripStatusLabel>("Systemstatus").Text);
+            // Unlinked, the meters' commands only show the "no link" box.
+            using (new ModalBoxes())
+                Program.Run(() => Control<SpeedMeter.SpeedMeter>("speedMeterLeft").Value = Control<SpeedMeter.SpeedMeter>("speedMeterRight").Value = 0);
+
+            robot.Clear();
+            robot.Link();
+            // The heartbeat's licence re-check finds the main window by its title, so it goes out.
+            Assert.True(robot.Got("FF 01 00 20 FF"), "heartbeat");
+            Assert.True(robot.Got("FF 02 01 64 FF") && robot.Got("FF 02 02 64 FF"), "speed");
+            // The configured drive codes 38/3C/34/30 are layout 1: the servo motor type, as text.
+            Assert.True(robot.Got("CMD_MOTOR_TYPE_CHANGE_TO_SERVO;"), "motor type");
+            Assert.Equal("WiFi connected", Control<ToolStripStatusLabel>("Systemstatus").Text);
+        }
+
+        static void TcpPortClosed(out string port)
+        {
+            System.Net.Sockets.TcpListener listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port.ToString();
+            listener.Stop();
+        }
+
+        [Fact]
+        public void Bluetooth_OpensTheConfiguredPortAndCommandsGoOutOnIt_NoPortShowsTheWarning()
+        {
+            MainForm form = Program.MainForm;
+            string dir = Path.Combine(Path.GetTempPath(), "cytano-bt-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string programEnd = Path.Combine(dir, "program"), robotEnd = Path.Combine(dir, "robot");
+            Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + programEnd + " pty,raw,echo=0,link=" + robotEnd) { UseShellExecute = false });
+            try
+            {
+                Assert.True(ModalBoxes.WaitFor(() => File.Exists(programEnd) && File.Exists(robotEnd)));
+                Constant.ControlType = (int)Constant.ControlMode.None;
+                Constant.BTCom = null;
+                Constant.BTComName = "";
+                using (ModalBoxes boxes = new ModalBoxes())
+                {
+                    Click("BluetoothToolStripMenuItem");
+                    Assert.Equal(new[] { "Warning" }, boxes.Captions);
+                }
+
+                Constant.BTComName = programEnd;
+                using (SerialPort robotPort = new SerialPort(robotEnd, 9600) { ReadTimeout = 5000 })
+                {
+                    robotPort.Open();
+                    // Unlinked, the meter's command only shows the "no link" box.
+                    using (new ModalBoxes())
+                        Program.Run(() => Control<SpeedMeter.SpeedMeter>("speedMeterLeft").Value = 0);
+                    Click("BluetoothToolStripMenuItem");
+                    Assert.Equal(1, Constant.ControlType);
+                    Assert.Equal(9600, Constant.BTCom.BaudRate);
+                    byte[] speed = new byte[5];
+                    for (int done = 0; done < 5; ) done += robotPort.Read(speed, done, 5 - done);
+                    Assert.Equal(new byte[] { 0xFF, 0x02, 0x01, 0x64, 0xFF }, speed);
+                }
+            }
+            finally
+            {
+                if (Constant.BTCom != null) Constant.BTCom.Close();
+                Constant.BTCom = null;
+                Constant.ControlType = (int)Constant.ControlMode.None;
+                socat.Kill();
+            }
+        }
+
+        [Fact]
+        public void Keyboard_EachDriveKeySendsItsCommandOncePerPress_ReleaseSendsStop()
+        {
+            robot.Link();
+            var keys = new[]
+            {
+                Tuple.Create(Keys.W, Constant.CMD_Forward), Tuple.Create(Keys.S, Constant.CMD_Backward),
+                Tuple.Create(Keys.A, Constant.CMD_TurnLeft), Tuple.Create(Keys.D, Constant.CMD_TurnRight),
+                Tuple.Create(Keys.Q, Constant.CMD_LeftForward), Tuple.Create(Keys.E, Constant.CMD_RightForward),
+                Tuple.Create(Keys.Z, Constant.CMD_LeftBackward), Tuple.Create(Keys.C, Constant.CMD_RightBackward),
+                Tuple.Create(Keys.J, Constant.CMD_LeftAround), Tuple.Create(Keys.K, Constant.CMD_RightAround),
+                Tuple.Create(Keys.R, Constant.CMD_BeepOn), Tuple.Create(Keys.T, Constant.CMD_BeepOff),
+                Tuple.Create(Keys.F, Constant.CMD_TurnOnLight), Tuple.Create(Keys.G, Constant.CMD_TurnOffLight),
+            };
+            foreach (var key in keys)
+            {
+                robot.Clear();
+                Program.Call("MainForm_KeyDown", null, new KeyEventArgs(key.Item1));
+                Program.Call("MainForm_KeyUp", null, new KeyEventArgs(key.Item1));
+                string command = Frame(key.Item2);
+                Assert.True(robot.Got(command), key.Item1 + " sends " + command);
+                Assert.True(robot.Got(Frame(Constant.CMD_Stop)), key.Item1 + " release sends stop");
+            }
+            // A held drive key repeats KeyDown; the command goes out once.
+            robot.Clear();
+            Program.Call("MainForm_KeyDown", null, new KeyEventArgs(Keys.W));
+            Program.Call("MainForm_KeyDown", null, new KeyEventArgs(Keys.W));
+            Program.Call("MainForm_KeyUp", null, new KeyEventArgs(Keys.W));
+            Assert.True(robot.Got(Frame(Constant.CMD_Stop)));
+            Assert.Equal(1, robot.Count(Frame(Constant.CMD_Forward)));
+        }
+
+        static string Frame(string hex)
+        {
+            hex = hex.Replace(" ", "");
+            string spaced = "";
+            for (int i = 0; i < hex.Length; i += 2) spaced += (i > 0 ? " " : "") + hex.Substring(i, 2);
+            return spaced;
+        }
+
+        [Fact]
+        public void CustomButtons_NamedFromConfig_MouseDownSendsTheirCommand_MouseUpTheLeaveCommand()
+        {
+            robot.Link();
+            foreach (int n in new[] { 1, 21 })
+            {
+                Button button = Control<Button>("btnCustom" + n);
+                Assert.Equal("Custom" + n, button.Text);
+                robot.Clear();
+                Program.Raise(button, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Program.Raise(button, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.True(robot.Got(string.Format("FF 06 {0:X2} 00 FF", n)));
+                Assert.True(robot.Got(Frame(Constant.CMD_Custom_Mouse_Leave)));
+            }
+        }
+
+        [Fact]
+        public void PanelControls_SendTheirCommands()
+        {
+            robot.Link();
+            robot.Clear();
+            // Light switch: on, then off.
+            myButton.myButtonCheck light = Control<myButton.myButtonCheck>("btnLightSwitch");
+            Program.Raise(light, "OnClick", EventArgs.Empty);
+            Assert.True(robot.Got(Frame(Constant.CMD_TurnOnLight)));
+            Program.Raise(light, "OnClick", EventArgs.Empty);
+            Assert.True(robot.Got(Frame(Constant.CMD_TurnOffLight)));
+            // Speaker: the beeper sounds while the button is held.
+            LBSoft.IndustrialCtrls.Buttons.LBButton speaker = Control<LBSoft.IndustrialCtrls.Buttons.LBButton>("ButtonSpeaker");
+            Program.Raise(speaker, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Assert.True(robot.Got(Frame(Constant.CMD_BeepOn)));
+            Program.Raise(speaker, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Assert.True(robot.Got(Frame(Constant.CMD_BeepOff)));
+            // Speed meters.
+            Program.Run(() => Control<SpeedMeter.SpeedMeter>("speedMeterRight").Value = 42);
+            Assert.True(robot.Got("FF 02 02 2A FF"));
+            // Servo calibration and standby are text commands.
+            Program.Run(() => Control<Button>("btnGearsRegual").PerformClick());
+            Assert.True(robot.Got("CMD_SERVO_CALIBRATION"));
+            Program.Run(() => Control<Button>("btnGearStandby").PerformClick());
+            Assert.True(robot.Got("CMD_SERVO_RESET"));
+            // Wrist scrollbar.
+            Program.Run(() => Control<HScrollBar>("Scrollbar_Wrist").Value = 77);
+            Program.Call("Scrollbar_Wrist_Scroll", null, new ScrollEventArgs(ScrollEventType.ThumbPosition, 0, 77));
+            Assert.True(robot.Got("FF 01 03 4D FF"));
+        }
+
+        [Fact]
+        public void RemoteControl_LearnsOrSendsTheConfiguredKeyCommand_AndTheLedBlinksWhileHeld()
+        {
+            robot.Link();
+            robot.Clear();
+            myButton.myButtonCheck learnOrSend = Control<myButton.myButtonCheck>("ButtonLearnOrSend");
+            Program.Run(() => learnOrSend.Checked = true);
+            Program.Call("ButtonRCUP_Click", null, EventArgs.Empty);
+            Assert.True(robot.Got(Frame(ConfigTools.ReadConfig(Constant.RC_UP_LEARN))));
+            Program.Run(() => learnOrSend.Checked = false);
+            Program.Raise(Control<Control>("ButtonOK"), "OnClick", EventArgs.Empty);
+            Assert.True(robot.Got(Frame(ConfigTools.ReadConfig(Constant.RC_OK_SEND))));
+
+            LBSoft.IndustrialCtrls.Leds.LBLed led = Control<LBSoft.IndustrialCtrls.Leds.LBLed>("lbLedRC");
+            Program.Raise(Control<Control>("ButtonOK"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Assert.Equal(LBSoft.IndustrialCtrls.Leds.LBLed.LedState.Blink, led.State);
+            Program.Raise(Control<Control>("ButtonOK"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Assert.Equal(LBSoft.IndustrialCtrls.Leds.LBLed.LedState.Off, led.State);
+        }
+
+        [Fact]
+        public void AngleCompensationAndServoDirections_AreSavedToConfigAndReadBack()
+        {
+            MainForm form = Program.MainForm;
+            TextBox angle1 = Control<TextBox>("tbAngle1Compensate");
+            string saved = ConfigTools.ReadConfig(Constant.CONFIG_ANGLE1_COMPENSATE);
+            try
+            {
+                Program.Run(() => angle1.Text = "42");
+                Assert.Equal(42, Constant.Angle1Compensate);
+                Assert.Equal("42", ConfigTools.ReadConfig(Constant.CONFIG_ANGLE1_COMPENSATE));
+                // Text that is no number is neither applied nor saved.
+                Program.Run(() => angle1.Text = "4x");
+                Assert.Equal("42", ConfigTools.ReadConfig(Constant.CONFIG_ANGLE1_COMPENSATE));
+                // At start GearsInit reads the saved value back (into a box that holds a number).
+                Program.Run(() => angle1.Text = "42");
+                ConfigTools.SaveConfig(Constant.CONFIG_ANGLE1_COMPENSATE, "33");
+                Program.Call("GearsInit");
+                Assert.Equal("33", angle1.Text);
+                Assert.Equal(33, Constant.Angle1Compensate);
+
+                DevComponents.DotNetBar.Controls.CheckBoxX turn = Control<DevComponents.DotNetBar.Controls.CheckBoxX>("Gear5Turn");
+                Program.Run(() => turn.Checked = true);
+                Program.Call("SetGearsTurn");
+                Assert.Equal("1", ConfigTools.ReadConfig(Constant.CONFIG_GEAR5_TURN));
+            }
+            finally
+            {
+                Program.Run(() => angle1.Text = saved);
+                Program.Run(() => Control<DevComponents.DotNetBar.Controls.CheckBoxX>("Gear5Turn").Checked = false);
+                Program.Call("SetGearsTurn");
+            }
+        }
+
+        [Fact]
+        public void IncomingFrames_ReachSensorsRadarOdometerBatteryAndAck()
+        {
+            robot.Link();
+            MainForm form = Program.MainForm;
+            bool acknowledged = false;
+            MainForm.SetPathPainningDataValue ack = flag => acknowledged = flag;
+            form.Setpathpainningcallbackvalue += ack;
+            try
+            {
+                robot.Send(0xFF, 0x11, 0x80, 0x00, 0xFF);
+                Assert.True(ModalBoxes.WaitFor(() => Control<VerticalProgressBar.VerticalProgressBar>("ProgressBar1").Value == 0x80));
+                robot.Send(0xFF, 0x16, 0x21, 0x00, 0xFF);
+                Assert.True(ModalBoxes.WaitFor(() => Control<VerticalProgressBar.VerticalProgressBar>("ProgressBar6").Value == 0x21));
+
+                System.Drawing.Image radar = Control<PictureBox>("RadarPanel").Image;
+                robot.Send(0xFF, 0x03, 0x20, 0x2D, 0xFF);
+                Assert.True(ModalBoxes.WaitFor(() => Control<LBSoft.IndustrialCtrls.Meters.LBDigitalMeter>("lbRadarMeterAngle").Value == 45));
+                Assert.Equal(32, Control<LBSoft.IndustrialCtrls.Meters.LBDigitalMeter>("lbRadarMeterDistance").Value);
+                Assert.NotSame(radar, Control<PictureBox>("RadarPanel").Image);
+
+                Program.Run(() => Control<TextBox>("Config_mileage_coefficient").Text = "1000");
+                robot.Send(0xFF, 0x71, 0x01, 0x2C, 0xFF);
+                Assert.True(ModalBoxes.WaitFor(() => Control<Label>("label137").Text == "300"));
+                Assert.Equal("0.300", Control<Label>("label135").Text);
+
+                robot.Send(0xFF, 0x01, 0x7B, 0x01, 0xFF);
+                Assert.True(ModalBoxes.WaitFor(() => Control<Label>("labelVoltage").Text == "12.3v"));
+                Assert.Equal(DevComponents.DotNetBar.eLedState.On, Control<DevComponents.DotNetBar.Controls.LedIndicator>("LEDBatteryStatus").Status);
+
+                robot.Send(0xFF, 0xA8, 0x00, 0x00, 0xFF);
+                Assert.True(ModalBoxes.WaitFor(() => acknowledged));
+            }
+            finally
+            {
+                form.Setpathpainningcallbackvalue -= ack;
+            }
+        }
+
+        [Fact]
+        public void RadarScanAndDataChart_StartAndStop()
+        {
+            MainForm form = Program.MainForm;
+            Program.Raise(Control<myButton.myButtonCheck>("buttonRadar"), "OnClick", EventArgs.Empty);
+            Assert.True(Program.Field<Blaney.Radar>("MyRadar").DrawScanLine);
+            Program.Raise(Control<myButton.myButtonCheck>("buttonRadar"), "OnClick", EventArgs.Empty);
+            Assert.False(Program.Field<Blaney.Radar>("MyRadar").DrawScanLine);
+
+            UI.StatusChart chart = Control<UI.StatusChart>("DataChart");
+            Program.Run(() => Control<TextBox>("txtDataCollectInterval").Text = "250");
+            Assert.Equal(250, chart.Interval);
+            Program.Raise(Control<Button>("btnStartCollect"), "OnClick", EventArgs.Empty);
+            Assert.False(Control<Button>("btnStartCollect").Enabled);
+            Assert.True(Control<Button>("btnStopCollect").Enabled);
+            Program.Raise(Control<Button>("btnStopCollect"), "OnClick", EventArgs.Empty);
+            Assert.True(Control<Button>("btnStartCollect").Enabled);
+        }
+    }
+}
