@@ -1,5 +1,5 @@
 // Stand-in for the robot's board, its camera and the licence server, for trying and testing the program here:
-// - command port (127.0.0.1:8030 by default): prints each frame received as hex; each line typed on the console
+// - command port (127.0.0.1:8030 by default): prints each frame received as hex (and text commands as text); each line typed on the console
 //   (e.g. "FF 03 10 20 FF") is sent as bytes to the connected program;
 // - camera (http://127.0.0.1:8080/?action=stream): an MJPEG stream of generated frames with a moving ball;
 // - licence server (127.0.0.1:8031): answers every request with REFUSED.
@@ -79,17 +79,27 @@ namespace RobotStandIn
             accept.Start();
         }
 
-        /// <summary>Prints the frames FF a b c FF the program sends, one line each.</summary>
+        /// <summary>Prints the frames FF a b c FF the program sends, one line each, and text commands between them.</summary>
         static void Command(TcpClient client)
         {
             NetworkStream stream = client.GetStream();
             lock (programs) programs.Add(stream);
             Console.WriteLine("program connected");
             List<byte> frame = new List<byte>();
+            StringBuilder text = new StringBuilder();
             int b;
             while ((b = stream.ReadByte()) >= 0)
             {
-                if (frame.Count == 0 && b != 0xFF) continue;
+                if (frame.Count == 0 && b != 0xFF)
+                {
+                    text.Append((char)b);
+                    if (b == ';' || !stream.DataAvailable)
+                    {
+                        Console.WriteLine("received text " + text);
+                        text.Clear();
+                    }
+                    continue;
+                }
                 frame.Add((byte)b);
                 if (frame.Count == 5)
                 {
