@@ -78,7 +78,7 @@ namespace CytaNoCMDEngineV3
         /// <summary>
         /// 程序运行目录下的图片保存目录 
         /// </summary>
-        public static string ImagePath = Application.StartupPath + "\\photo\\";
+        public static string ImagePath = System.IO.Path.Combine(Application.StartupPath, "photo") + System.IO.Path.DirectorySeparatorChar;
         /// <summary>
         /// 程序运行目录下的视频保存目录
         /// </summary>

@@ -358,7 +358,7 @@ namespace CytaNo
             if (camera != null)
             {
                 camera.Stop();
-                camera = null;
+                mCameraWindow.Camera = null;
                 if (detector != null) detector.Reset();
                 // The logo replaces the last frame so a stopped window doesn't keep showing an old
                 // image.
@@ -735,6 +735,7 @@ namespace CytaNo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AdjustCameraWindowInNormal()
         {
+            tabItem14.Visible = true;
             tabItem6.Visible = true;
             tabItem7.Visible = true;
             tabItem8.Visible = true;

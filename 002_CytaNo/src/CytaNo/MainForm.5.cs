@@ -364,7 +364,9 @@ namespace CytaNo
         {
             // The photo is taken from camera window 1's last frame and saved under
             // Constant.ImagePath with a newly generated file name.
-            RobotEngine.TakePhoto(cameraWindow1.Camera.LastFrame, Constant.ImagePath, UtilMethod.CreatePictureFile());
+            string pictureFile = UtilMethod.CreatePictureFile();
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Constant.ImagePath + pictureFile));
+            RobotEngine.TakePhoto(cameraWindow1.Camera.LastFrame, Constant.ImagePath, pictureFile);
         }
 
         #endregion

@@ -541,8 +541,8 @@ namespace CytaNo
                     }
                     videoWriter = new VideoFileWriter();
                     // The file name is the timestamp to the second. Two recordings started within
-                    // the same second would target the same file. The video folder must already
-                    // exist.
+                    // the same second would target the same file.
+                    System.IO.Directory.CreateDirectory(Application.StartupPath + "/video/");
                     videoWriter.Open(Application.StartupPath + "/video/" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".avi", w, h, fRate, VideoCodec.MPEG4);
                 }
 

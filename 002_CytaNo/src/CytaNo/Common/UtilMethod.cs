@@ -66,7 +66,7 @@ namespace CytaNo.Common
         {
             DateTime dt = DateTime.Now;
 
-            string strFilename = string.Format(@"\PIC\Camera\{0}{1}{2}{3}{4}{5}.jpg", dt.Year, dt.Month, dt.Day, dt.Hour,
+            string strFilename = string.Format(Path.Combine("PIC", "Camera", "{0}{1}{2}{3}{4}{5}.jpg"), dt.Year, dt.Month, dt.Day, dt.Hour,
                 dt.Minute, dt.Second);
 
             return strFilename;
