@@ -24,6 +24,14 @@ namespace CytaNo.Tests
                 {
                     // The program's files sit beside it; here that is the test folder, not the test host's.
                     Constant.ConfigFileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config.Info");
+                    // The test host's BaseDirectory has no trailing separator, which the program's
+                    // "BaseDirectory + file" paths expect: its files are linked where those paths lead.
+                    string folder = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
+                    foreach (string file in new[] { "wav", "SOUND", "help_HFC_COM.htm" })
+                    {
+                        if (!File.Exists(folder + file) && !Directory.Exists(folder + file))
+                            System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(folder, file) + "\" \"" + folder + file + "\"").WaitForExit();
+                    }
                     ManualResetEvent loaded = new ManualResetEvent(false);
                     Thread ui = new Thread(() =>
                     {
@@ -61,7 +69,7 @@ namespace CytaNo.Tests
         /// <summary>Raises a control's event as the user would, through its On... method, on the UI thread.</summary>
         public static void Raise(Control control, string onEvent, EventArgs e)
         {
-            Run(() => control.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e }));
+            Run(() => control.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(control, new object[] { e }));
         }
     }
 }

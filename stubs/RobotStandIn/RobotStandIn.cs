@@ -2,8 +2,11 @@
 // - command port (127.0.0.1:8030 by default): prints each frame received as hex (and text commands as text); each line typed on the console
 //   (e.g. "FF 03 10 20 FF") is sent as bytes to the connected program;
 // - camera (http://127.0.0.1:8080/?action=stream): an MJPEG stream of generated frames with a moving ball;
-// - licence server (127.0.0.1:8031): answers every request with REFUSED.
-// Usage: mono RobotStandIn.exe [commandPort] [cameraPort] [licencePort]
+// - licence server (127.0.0.1:8031): answers every request with REFUSED;
+// - network referee (127.0.0.1:8032), a plain stand-in of the fight game's server: greets each client with the
+//   start packet FF 43 00 00 FF, prints the hit packets clients report, and sends each console line that starts
+//   with "R " (e.g. "R FF 44 00 00 FF", a KO) to its clients.
+// Usage: mono RobotStandIn.exe [commandPort] [cameraPort] [licencePort] [refereePort]
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -19,36 +22,50 @@ namespace RobotStandIn
     public static class Program
     {
         static readonly List<NetworkStream> programs = new List<NetworkStream>();
+        static readonly List<NetworkStream> fighters = new List<NetworkStream>();
 
         public static void Main(string[] args)
         {
             int commandPort = args.Length > 0 ? int.Parse(args[0]) : 8030;
             int cameraPort = args.Length > 1 ? int.Parse(args[1]) : 8080;
             int licencePort = args.Length > 2 ? int.Parse(args[2]) : 8031;
+            int refereePort = args.Length > 3 ? int.Parse(args[3]) : 8032;
             Serve(commandPort, Command);
             Serve(cameraPort, Camera);
             Serve(licencePort, Licence);
+            Serve(refereePort, Referee);
             Console.WriteLine("robot stand-in: commands 127.0.0.1:" + commandPort + ", camera http://127.0.0.1:" + cameraPort + "/?action=stream, licence 127.0.0.1:" + licencePort);
             string line;
             while ((line = Console.ReadLine()) != null)
             {
+                if (line.StartsWith("R "))
+                {
+                    Broadcast(fighters, Encoding.ASCII.GetBytes(line.Substring(2).Trim() + "\n"));
+                    Console.WriteLine("referee sent " + line.Substring(2).Trim());
+                    continue;
+                }
                 byte[] frame = Hex(line);
                 if (frame == null)
                 {
                     Console.WriteLine("not hex: " + line);
                     continue;
                 }
-                lock (programs)
-                {
-                    foreach (NetworkStream stream in programs.ToArray())
-                    {
-                        try { stream.Write(frame, 0, frame.Length); }
-                        catch (IOException) { programs.Remove(stream); }
-                    }
-                }
+                Broadcast(programs, frame);
                 Console.WriteLine("sent " + BitConverter.ToString(frame).Replace("-", " "));
             }
             Thread.Sleep(Timeout.Infinite);
+        }
+
+        static void Broadcast(List<NetworkStream> clients, byte[] bytes)
+        {
+            lock (clients)
+            {
+                foreach (NetworkStream stream in clients.ToArray())
+                {
+                    try { stream.Write(bytes, 0, bytes.Length); }
+                    catch (IOException) { clients.Remove(stream); }
+                }
+            }
         }
 
         static byte[] Hex(string text)
@@ -140,6 +157,24 @@ namespace RobotStandIn
                     Thread.Sleep(100);
                 }
             }
+        }
+
+        /// <summary>The referee: start packet on connect, then the hits the client reports.</summary>
+        static void Referee(TcpClient client)
+        {
+            NetworkStream stream = client.GetStream();
+            Thread.Sleep(1000);
+            byte[] start = Encoding.ASCII.GetBytes("FF 43 00 00 FF\n");
+            stream.Write(start, 0, start.Length);
+            lock (fighters) fighters.Add(stream);
+            Console.WriteLine("referee: fighter joined");
+            StreamReader reader = new StreamReader(stream);
+            string hit;
+            while ((hit = reader.ReadLine()) != null)
+            {
+                Console.WriteLine("referee: hit " + hit);
+            }
+            lock (fighters) fighters.Remove(stream);
         }
 
         /// <summary>The licence server stand-in refuses every request.</summary>

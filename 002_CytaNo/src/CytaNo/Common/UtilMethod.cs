@@ -40,7 +40,7 @@ namespace CytaNo.Common
 
         public static void PlayAttackedVoice()
         {
-            Attackedplayer.SoundLocation = @"\SOUND\BEWARE.wav";
+            Attackedplayer.SoundLocation = AppDomain.CurrentDomain.BaseDirectory + @"SOUND\BEWARE.wav";
             Attackedplayer.Load();
             Attackedplayer.Play();
         }
