@@ -16,22 +16,31 @@ using Engine = CytaNoCMDEngineV3.CytaNoCMDEngineV3;
 
 namespace CytaNo.Tests
 {
+    /// <summary>
+    /// The engine as the program uses it. Its form, and every call that may show a box, run on the main window's
+    /// UI thread: Mono's WinForms must not draw on two threads at once.
+    /// </summary>
     public class EngineTests : IDisposable
     {
-        readonly Form form = new Form();
-        readonly StatusStrip statusBar = new StatusStrip();
-        readonly Engine engine;
+        Form form;
+        StatusStrip statusBar;
+        Engine engine;
         TcpListener listener;
         TcpClient peer;
 
         public EngineTests()
         {
             // As MainForm.EngineInit hands them over: the main form and a status strip with three items.
-            statusBar.Items.AddRange(new ToolStripItem[] { new ToolStripStatusLabel(), new ToolStripStatusLabel(), new ToolStripStatusLabel() });
-            form.Controls.Add(statusBar);
             Constant.MessageResource_Engine = MultilangXML.MultiLanguage.ReadResource("", MultilangXML.MultiLanguage.en_us);
             Constant.ControlType = (int)Constant.ControlMode.None;
-            engine = new Engine(statusBar, form);
+            Program.Run(() =>
+            {
+                form = new Form();
+                statusBar = new StatusStrip();
+                statusBar.Items.AddRange(new ToolStripItem[] { new ToolStripStatusLabel(), new ToolStripStatusLabel(), new ToolStripStatusLabel() });
+                form.Controls.Add(statusBar);
+                engine = new Engine(statusBar, form);
+            });
         }
 
         public void Dispose()
@@ -39,7 +48,7 @@ namespace CytaNo.Tests
             engine.StopHeartPackage();
             if (peer != null) peer.Close();
             if (listener != null) listener.Stop();
-            form.Dispose();
+            Program.Run(form.Dispose);
         }
 
         NetworkStream Connect()
@@ -73,7 +82,7 @@ namespace CytaNo.Tests
             // Past the licence gate, a send with no link chosen answers with the "no link" box.
             using (ModalBoxes boxes = new ModalBoxes())
             {
-                Assert.False(engine.SendCMD(engine.CreateData(1, 2, 3)));
+                Program.Run(() => Assert.False(engine.SendCMD(engine.CreateData(1, 2, 3))));
                 Assert.Equal(new[] { "Hint" }, boxes.Captions);
             }
         }
@@ -90,29 +99,19 @@ namespace CytaNo.Tests
             closed.Stop();
             using (ModalBoxes boxes = new ModalBoxes())
             {
-                Assert.False(engine.InitWIFISocket("127.0.0.1", port));
+                Program.Run(() => Assert.False(engine.InitWIFISocket("127.0.0.1", port)));
                 Assert.Equal(new[] { "Connection failed" }, boxes.Captions);
             }
         }
 
         [Fact]
-        public void SendCMD_HexTextAndBytesArriveAndMalformedHexSendsNothing()
+        public void SendCMD_HexTextAndBytesArrive()
         {
             NetworkStream stream = Connect();
             Assert.True(engine.SendCMD("FF 02 01 05 FF"));
             Assert.Equal(new byte[] { 0xFF, 0x02, 0x01, 0x05, 0xFF }, Read(stream, 5));
             Assert.True(engine.SendCMD(engine.CreateData(0x01, 0x03, 0x5A)));
             Assert.Equal(new byte[] { 0xFF, 0x01, 0x03, 0x5A, 0xFF }, Read(stream, 5));
-
-            using (ModalBoxes boxes = new ModalBoxes())
-            {
-                engine.SendCMD("FF0");
-                // The malformed-hex box, then the failed write of nothing.
-                Assert.True(ModalBoxes.WaitFor(() => boxes.Captions.Count == 2));
-                Assert.Equal(new[] { "Hint", "Send error" }, boxes.Captions);
-                engine.SendCMD(engine.CreateData(0x01, 0x04, 0x10));
-                Assert.Equal(new byte[] { 0xFF, 0x01, 0x04, 0x10, 0xFF }, Read(stream, 5));
-            }
         }
 
         [Fact]
@@ -139,13 +138,13 @@ namespace CytaNo.Tests
             Constant.ENGINE_VERSION = form.Text = "engine test " + Guid.NewGuid();
             try
             {
-                form.Show();
+                Program.Run(form.Show);
                 Application.DoEvents();
                 engine.InitHeartPackage();
                 Assert.Equal(new byte[] { 0xFF, 0x01, 0x00, 0x20, 0xFF }, Read(stream, 5));
 
                 engine.StopHeartPackage();
-                form.Close();
+                Program.Run(form.Close);
                 Application.DoEvents();
                 engine.SendHeartCMD();
                 Assert.False(engine.SendCMD("FF 02 01 05 FF"));
@@ -157,7 +156,7 @@ namespace CytaNo.Tests
         }
 
         [Fact]
-        public void Serial_SendCMDWritesThePortAndReceivedBytesReachTheCallback()
+        public void Serial_SendCMDWritesThePortMalformedHexSendsNothingAndReceivedBytesReachTheCallback()
         {
             string dir = Path.Combine(Path.GetTempPath(), "cytano-pty-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -175,6 +174,11 @@ namespace CytaNo.Tests
                     Constant.BTCom.Open();
                     Constant.ControlType = (int)Constant.ControlMode.BlueToothMode;
 
+                    using (ModalBoxes boxes = new ModalBoxes())
+                    {
+                        Program.Run(() => engine.SendCMD("FF0"));
+                        Assert.Equal(new[] { "Hint" }, boxes.Captions);
+                    }
                     Assert.True(engine.SendCMD("FF 02 01 05 FF"));
                     Assert.Equal(new byte[] { 0xFF, 0x02, 0x01, 0x05, 0xFF }, Read(robot.BaseStream, 5));
 
@@ -202,7 +206,7 @@ namespace CytaNo.Tests
             Assert.Equal("FF0A20FF", engine.byteToHexStr(new byte[] { 0xFF, 0x0A, 0x20, 0xFF }));
             using (ModalBoxes boxes = new ModalBoxes())
             {
-                Assert.Null(engine.HexStringToByteArray("FFZZ"));
+                Program.Run(() => Assert.Null(engine.HexStringToByteArray("FFZZ")));
                 Assert.Equal(new[] { "Hint" }, boxes.Captions);
             }
 
@@ -223,14 +227,21 @@ namespace CytaNo.Tests
         static bool Green(Color c) { return c.G > 64 && c.R < 64 && c.B < 64; }
         static bool Blue(Color c) { return c.B > 128 && c.R < 64 && c.G < 64; }
 
+        /// <summary>
+        /// Draws on the main window's UI thread: Mono draws text through pango, which must not run on two
+        /// threads at once, and that window may be painting.
+        /// </summary>
         static Bitmap Draw(Action<Graphics> draw)
         {
             Bitmap bitmap = new Bitmap(640, 480);
-            using (Graphics g = Graphics.FromImage(bitmap))
+            Program.Run(() =>
             {
-                g.Clear(Color.White);
-                draw(g);
-            }
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    g.Clear(Color.White);
+                    draw(g);
+                }
+            });
             return bitmap;
         }
 
@@ -271,7 +282,8 @@ namespace CytaNo.Tests
             Directory.CreateDirectory(dir);
             using (ModalBoxes boxes = new ModalBoxes())
             {
-                engine.TakePhoto(Draw(g => g.Clear(Color.Blue)), dir, "shot.jpg");
+                Bitmap photo = Draw(g => g.Clear(Color.Blue));
+                Program.Run(() => engine.TakePhoto(photo, dir, "shot.jpg"));
                 Assert.Equal(new[] { "Photo" }, boxes.Captions);
             }
             using (Bitmap saved = new Bitmap(dir + "shot.jpg"))

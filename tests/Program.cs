@@ -9,8 +9,7 @@ namespace CytaNo.Tests
 {
     /// <summary>
     /// The program's main window, built once as Main builds it and run by Application.Run on a UI thread of its own,
-    /// for every test that drives it; tests hand their steps to that thread. Closing the window would end the test
-    /// host (MainForm_FormClosing kills the process), so it stays open.
+    /// for every test that drives it; tests hand their steps to that thread.
     /// </summary>
     static class Program
     {
@@ -36,6 +35,10 @@ namespace CytaNo.Tests
                     Thread ui = new Thread(() =>
                     {
                         MainForm form = new MainForm();
+                        // Closing the window kills the process (MainForm_FormClosing), which would end the
+                        // test host when it closes the window at its exit: that handler is taken off here.
+                        typeof(Form).GetEvent("FormClosing").RemoveEventHandler(form,
+                            Delegate.CreateDelegate(typeof(FormClosingEventHandler), form, "MainForm_FormClosing"));
                         form.Load += delegate { mainForm = form; };
                         form.Shown += delegate { loaded.Set(); };
                         Application.Run(form);

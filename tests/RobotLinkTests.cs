@@ -50,6 +50,17 @@ namespace CytaNo.Tests
             // The configured drive codes 38/3C/34/30 are layout 1: the servo motor type, as text.
             Assert.True(robot.Got("CMD_MOTOR_TYPE_CHANGE_TO_SERVO;"), "motor type");
             Assert.Equal("WiFi connected", Control<ToolStripStatusLabel>("Systemstatus").Text);
+
+            // Linking again replaces the connection; the old one's end passes quietly and frames come in.
+            using (ModalBoxes boxes = new ModalBoxes())
+            {
+                Constant.ControlType = (int)Constant.ControlMode.None;
+                robot.Link();
+                robot.Send(0xFF, 0x11, 0x22, 0x00, 0xFF);
+                Assert.True(ModalBoxes.WaitFor(() => Control<VerticalProgressBar.VerticalProgressBar>("ProgressBar1").Value == 0x22));
+                System.Threading.Thread.Sleep(300);
+                Assert.Empty(boxes.Captions);
+            }
         }
 
         static void TcpPortClosed(out string port)

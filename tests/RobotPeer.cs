@@ -46,6 +46,8 @@ namespace CytaNo.Tests
                 while (true)
                 {
                     TcpClient next = listener.AcceptTcpClient();
+                    // Like the robot's board, one link at a time: a new connection ends the old one.
+                    if (client != null) client.Close();
                     client = next;
                     new Thread(() =>
                     {
@@ -108,6 +110,7 @@ namespace CytaNo.Tests
         /// <summary>Sends bytes to the program as the robot does.</summary>
         public void Send(params byte[] bytes)
         {
+            ModalBoxes.WaitFor(() => client != null && client.Connected);
             client.GetStream().Write(bytes, 0, bytes.Length);
         }
 

@@ -1,10 +1,17 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 
 namespace CytaNo.Tests
 {
-    /// <summary>The robot stand-in, run in the test host on free ports: its camera serves the video tests.</summary>
+    /// <summary>
+    /// The robot stand-in, run beside the test host (its own process: its camera draws text, and text drawing
+    /// in one process must not run on two threads at once under Mono) on free ports; its camera serves the
+    /// video tests.
+    /// </summary>
     static class StandIn
     {
         static string cameraUrl;
@@ -15,12 +22,31 @@ namespace CytaNo.Tests
             {
                 if (cameraUrl == null)
                 {
-                    int command = FreePort(), camera = FreePort(), licence = FreePort();
-                    new Thread(() => RobotStandIn.Program.Main(new[] { command.ToString(), camera.ToString(), licence.ToString() })) { IsBackground = true }.Start();
-                    Thread.Sleep(500);
+                    int command = FreePort(), camera = FreePort(), licence = FreePort(), referee = FreePort();
+                    Process standIn = Process.Start(new ProcessStartInfo("mono",
+                        "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RobotStandIn.exe") + "\" " + command + " " + camera + " " + licence + " " + referee)
+                    {
+                        UseShellExecute = false,
+                        RedirectStandardInput = true
+                    });
+                    AppDomain.CurrentDomain.DomainUnload += delegate { standIn.Kill(); };
+                    AppDomain.CurrentDomain.ProcessExit += delegate { if (!standIn.HasExited) standIn.Kill(); };
                     cameraUrl = "http://127.0.0.1:" + camera + "/?action=stream";
+                    ModalBoxes.WaitFor(() => Listening(camera), 10000);
                 }
                 return cameraUrl;
+            }
+        }
+
+        static bool Listening(int port)
+        {
+            try
+            {
+                using (new TcpClient("127.0.0.1", port)) return true;
+            }
+            catch (SocketException)
+            {
+                return false;
             }
         }
 

@@ -9,8 +9,14 @@ using Xunit;
 namespace CytaNo.Tests
 {
     /// <summary>The video jobs, through the main window as Main builds it, on the robot stand-in's camera.</summary>
-    public class VideoTests
+    public class VideoTests : IDisposable
     {
+        /// <summary>Each test leaves the video closed, so the window does not repaint behind later tests.</summary>
+        public void Dispose()
+        {
+            if (OpenButton.Checked) Program.Raise(OpenButton, "OnClick", EventArgs.Empty);
+        }
+
         static T Control<T>(string name)
         {
             return Program.Field<T>(name);
@@ -92,9 +98,10 @@ namespace CytaNo.Tests
             MainForm form = Program.MainForm;
             Button pip = Control<Button>("btnPIP");
             Control fourView = Control<Control>("tabControlPanel5");
+            string before = Window(1).Size + " " + Program.Field<bool>("DisplayFourPalaceMode") + " " + pip.Text;
             Program.Raise(pip, "OnClick", EventArgs.Empty);
             Assert.All(Enumerable.Range(1, 4), n => Assert.Same(fourView, Window(n).Parent));
-            Assert.Equal(new Size(360, 240), Window(4).Size);
+            Assert.True(new Size(360, 240) == Window(4).Size, before + " -> " + Window(4).Size);
             Assert.True(Control<DevComponents.DotNetBar.TabItem>("tabItem10").Visible);
             Assert.False(Control<DevComponents.DotNetBar.TabItem>("tabItem6").Visible);
 

@@ -124,7 +124,7 @@ namespace CytaNoCMDEngineV3
                     if (Status_tcp)
                     {
                         ns = tcpclient.GetStream();
-                        ns.BeginRead(read_serial, 0, read_serial.Length, new AsyncCallback(ReadTCPCallBack), null);
+                        ns.BeginRead(read_serial, 0, read_serial.Length, new AsyncCallback(ReadTCPCallBack), ns);
                         return true;
                     }
                     else
@@ -178,10 +178,12 @@ namespace CytaNoCMDEngineV3
         {
             try
             {
-                int readNum = ns.EndRead(iar);
+                NetworkStream stream = (NetworkStream)iar.AsyncState;
+                int readNum = stream.EndRead(iar);
                 // A zero-byte read means the peer closed the stream; returning without calling
-                // BeginRead ends the receive loop for good on this connection.
-                if (readNum == 0)
+                // BeginRead ends the receive loop for good on this connection. So does a new
+                // connection: ns is then the new connection's stream, with a loop of its own.
+                if (readNum == 0 || stream != ns)
                 {
                     return;
                 }
@@ -253,7 +255,7 @@ namespace CytaNoCMDEngineV3
                 }
                 // Re-arming is skipped whenever an exception is thrown above. After any read error
                 // no more bytes are received on this stream.
-                ns.BeginRead(read_serial, 0, read_serial.Length, new AsyncCallback(ReadTCPCallBack), null);
+                ns.BeginRead(read_serial, 0, read_serial.Length, new AsyncCallback(ReadTCPCallBack), ns);
 
 
             }
