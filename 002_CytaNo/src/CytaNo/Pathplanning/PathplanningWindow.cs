@@ -394,7 +394,7 @@ namespace CytaNo.Pathplanning
                 buffer[2] = (byte)(360-Math.Abs(angleOffset));
                 buffer[3] = (byte)linelength;
             }
-            else if((angleOffset > 0) && (angleOffset < 180))
+            else if((angleOffset > 0) && (angleOffset <= 180))
             {
                 buffer[1] = 161;
                 buffer[2] = (byte)angleOffset;
