@@ -98,18 +98,23 @@ namespace CytaNo.Tests
             MainForm form = Program.MainForm;
             Button pip = Control<Button>("btnPIP");
             Control fourView = Control<Control>("tabControlPanel5");
-            string before = Window(1).Size + " " + Program.Field<bool>("DisplayFourPalaceMode") + " " + pip.Text;
             Program.Raise(pip, "OnClick", EventArgs.Empty);
-            Assert.All(Enumerable.Range(1, 4), n => Assert.Same(fourView, Window(n).Parent));
-            Assert.True(new Size(360, 240) == Window(4).Size, before + " -> " + Window(4).Size);
-            Assert.True(Control<DevComponents.DotNetBar.TabItem>("tabItem10").Visible);
-            Assert.False(Control<DevComponents.DotNetBar.TabItem>("tabItem6").Visible);
+            try
+            {
+                Assert.All(Enumerable.Range(1, 4), n => Assert.Same(fourView, Window(n).Parent));
+                // Mono may apply a late size event from the X server first; the quarter size follows.
+                Assert.True(ModalBoxes.WaitFor(() => new Size(360, 240) == Window(4).Size, 2000), Window(4).Size.ToString());
+                Assert.True(Control<DevComponents.DotNetBar.TabItem>("tabItem10").Visible);
+                Assert.False(Control<DevComponents.DotNetBar.TabItem>("tabItem6").Visible);
 
-            Program.Raise(Window(2), "OnDoubleClick", EventArgs.Empty);
-            Assert.Equal(new Size(720, 480), Window(2).Size);
-            Assert.False(Window(1).Visible || Window(3).Visible || Window(4).Visible);
-
-            Program.Raise(pip, "OnClick", EventArgs.Empty);
+                Program.Raise(Window(2), "OnDoubleClick", EventArgs.Empty);
+                Assert.Equal(new Size(720, 480), Window(2).Size);
+                Assert.False(Window(1).Visible || Window(3).Visible || Window(4).Visible);
+            }
+            finally
+            {
+                Program.Raise(pip, "OnClick", EventArgs.Empty);
+            }
             Assert.Same(Control<Control>("tabControlPanel3"), Window(3).Parent);
             Assert.True(Control<DevComponents.DotNetBar.TabItem>("tabItem14").Visible);
             Assert.Equal(new Size(720, 480), Window(1).Size);

@@ -75,7 +75,7 @@ namespace CytaNoCMDEngineV3
         /// </summary>
         public void InitVersionInfo(object form, object cor)
         {
-            if (MultilangXML.MultiLanguage.ReadDefaultLanguage() == "1")
+            if (MultilangXML.MultiLanguage.ReadDefaultLanguage() == MultilangXML.MultiLanguage.zh_cn)
             {
                 Constant.ENGINE_VERSION = Constant.ENGINE_VERSION_ZH;
                 Constant.COMPANY_VERSION = Constant.COMPANY_VERSION_ZH;

@@ -34,18 +34,18 @@ namespace CytaNo
                 cameraWindow3.Visible = false;
                 cameraWindow4.Visible = false;
 
-                // Arabic and any unlisted language change the tab title tabItem10, while en-US,
-                // es-ES and pt-BR change the btnPIP caption instead; which control gets the label
+                // Arabic and any unlisted language change the tab title tabItem10, while English,
+                // Spanish and pt-BR change the btnPIP caption instead; which control gets the label
                 // therefore depends on the language.
                 if (MultiLanguage.lang == "ar-EG")
                 {
                     tabItem10.Text = "كاميرا شاشة ١";
                 }
-                else if (MultiLanguage.lang == "en-US")
+                else if (MultiLanguage.lang == MultiLanguage.en_us)
                 {
                     btnPIP.Text = "Camera Screen 1";
                 }
-                else if (MultiLanguage.lang == "es-ES")
+                else if (MultiLanguage.lang == "EsPañoL")
                 {
                     btnPIP.Text = "Camera Screen 1";
                 }
@@ -81,11 +81,11 @@ namespace CytaNo
                 {
                     tabItem10.Text = "كاميرا شاشة ٢";
                 }
-                else if (MultiLanguage.lang == "en-US")
+                else if (MultiLanguage.lang == MultiLanguage.en_us)
                 {
                     btnPIP.Text = "Camera Screen 2";
                 }
-                else if (MultiLanguage.lang == "es-ES")
+                else if (MultiLanguage.lang == "EsPañoL")
                 {
                     btnPIP.Text = "Camera Screen 2";
                 }
@@ -123,11 +123,11 @@ namespace CytaNo
                 {
                     tabItem10.Text = "كاميرا شاشة ٣";
                 }
-                else if (MultiLanguage.lang == "en-US")
+                else if (MultiLanguage.lang == MultiLanguage.en_us)
                 {
                     btnPIP.Text = "Camera Screen 3";
                 }
-                else if (MultiLanguage.lang == "es-ES")
+                else if (MultiLanguage.lang == "EsPañoL")
                 {
                     btnPIP.Text = "Camera Screen 3";
                 }
@@ -163,11 +163,11 @@ namespace CytaNo
                 {
                     tabItem10.Text = "كاميرا شاشة ٤";
                 }
-                else if (MultiLanguage.lang == "en-US")
+                else if (MultiLanguage.lang == MultiLanguage.en_us)
                 {
                     btnPIP.Text = "Camera Screen 4";
                 }
-                else if (MultiLanguage.lang == "es-ES")
+                else if (MultiLanguage.lang == "EsPañoL")
                 {
                     btnPIP.Text = "Camera Screen 4";
                 }

@@ -590,9 +590,9 @@ namespace CytaNo
             // AutoPopDelay is in milliseconds, so this tip stays up for 12 seconds, long enough to
             // read the full key list.
             toolTip.AutoPopDelay = 12000;
-            // Only "cn" gets the Chinese tips. Every other language, including French, Spanish and
+            // Only Chinese gets the Chinese tips. Every other language, including French, Spanish and
             // Russian, falls back to English.
-            if (MultiLanguage.lang == "cn")
+            if (MultiLanguage.lang == MultiLanguage.zh_cn)
             {
                 toolTip.SetToolTip(streamPlayerControl1, "全屏模式下可用键盘控制机器人,Q:前进左转,W:前进,E:前进右转,A:左转,S:倒退,D:向右,ESC:退出");
                 toolTip.SetToolTip(tabControlPanel10, "全屏模式下可用键盘控制机器人,Q:前进左转,W:前进,E:前进右转,A:左转,S:倒退,D:向右,ESC:退出");
