@@ -17,19 +17,9 @@ namespace CytaNo.Tests
     {
         readonly RobotPeer robot = RobotPeer.Shared;
 
-        static T Control<T>(string name)
-        {
-            return Program.Field<T>(name);
-        }
-
-        static void Click(string menuItem)
-        {
-            Program.Run(() => Control<ToolStripMenuItem>(menuItem).PerformClick());
-        }
-
         static void Shoot()
         {
-            Program.Raise(Control<Control>("cameraWindow1"), "OnClick", new MouseEventArgs(MouseButtons.Left, 1, 100, 100, 0));
+            Program.Raise(Program.Field<Control>("cameraWindow1"), "OnClick", new MouseEventArgs(MouseButtons.Left, 1, 100, 100, 0));
         }
 
         /// <summary>The referee's end: the client's connection to a TcpListener pointed at by Config.Info.</summary>
@@ -41,14 +31,14 @@ namespace CytaNo.Tests
         {
             if (MainForm.RoboWarriors_Form != null)
             {
-                if (!RobotFightingConstant.FIGHTING_MODE) Click("原地复活ToolStripMenuItem1");
+                if (!RobotFightingConstant.FIGHTING_MODE) Program.Click("原地复活ToolStripMenuItem1");
                 return;
             }
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             ConfigTools.SaveConfig(RoboWarriors_Client.CONFIG_REFEREEURL, "127.0.0.1");
             ConfigTools.SaveConfig(RoboWarriors_Client.CONFIG_REFEREEPORT, ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
-            Click("网络裁判模式ToolStripMenuItem");
+            Program.Click("网络裁判模式ToolStripMenuItem");
             TcpClient fighter = listener.AcceptTcpClient();
             referee = new StreamReader(fighter.GetStream());
             toFighter = new StreamWriter(fighter.GetStream()) { AutoFlush = true };
@@ -63,13 +53,13 @@ namespace CytaNo.Tests
             {
                 Assert.True(RobotFightingConstant.FIGHTING_MODE);
                 Assert.Equal(1, Constant.SignalType);
-                Assert.Null(Control<Control>("cameraWindow1").ContextMenuStrip);
+                Assert.Null(Program.Field<Control>("cameraWindow1").ContextMenuStrip);
 
                 robot.Clear();
-                Program.Run(() => Control<VerticalProgressBar.VerticalProgressBar>("ProgressBar1").Value = 4);
+                Program.Run(() => Program.Field<VerticalProgressBar.VerticalProgressBar>("ProgressBar1").Value = 4);
                 toFighter.WriteLine("FF 43 00 00 FF");
                 Assert.True(robot.Got("FF 43 00 00 FF"));
-                Assert.True(ModalBoxes.WaitFor(() => Control<VerticalProgressBar.VerticalProgressBar>("ProgressBar1").Value == 10));
+                Assert.True(ModalBoxes.WaitFor(() => Program.Field<VerticalProgressBar.VerticalProgressBar>("ProgressBar1").Value == 10));
 
                 using (ModalBoxes boxes = new ModalBoxes())
                 {
@@ -77,14 +67,14 @@ namespace CytaNo.Tests
                     Assert.True(ModalBoxes.WaitFor(() => boxes.Captions.Contains("提示")));
                     // A second click brings the one client to the front.
                     RoboWarriors_Client client = MainForm.RoboWarriors_Form;
-                    Click("网络裁判模式ToolStripMenuItem");
+                    Program.Click("网络裁判模式ToolStripMenuItem");
                     Assert.Same(client, MainForm.RoboWarriors_Form);
                     Assert.Equal(2, boxes.Captions.Count);
                 }
             }
             finally
             {
-                Click("自杀ToolStripMenuItem");
+                Program.Click("自杀ToolStripMenuItem");
             }
         }
 
@@ -92,12 +82,12 @@ namespace CytaNo.Tests
         public void Weapons_KeysChooseThem_ClickShootsThenReloads_NoRoundsLeftSendsNothing()
         {
             robot.Link();
-            Click("原地复活ToolStripMenuItem1");
+            Program.Click("原地复活ToolStripMenuItem1");
             try
             {
                 Program.Call("MainForm_KeyDown", null, new KeyEventArgs(Keys.D2));
-                Assert.Contains("火箭炮", Control<Label>("labelFighting").Text);
-                Assert.Contains(":8", Control<Label>("labelFighting").Text);
+                Assert.Contains("火箭炮", Program.Field<Label>("labelFighting").Text);
+                Assert.Contains(":8", Program.Field<Label>("labelFighting").Text);
 
                 robot.Clear();
                 RobotFightingConstant.FIGHTING_SHOOT_ENABLE = true;
@@ -110,7 +100,7 @@ namespace CytaNo.Tests
                 Assert.Equal(1, robot.Count("FF 41 02 03 FF"));
 
                 Program.Call("MainForm_KeyDown", null, new KeyEventArgs(Keys.D3));
-                Assert.Contains("导弹", Control<Label>("labelFighting").Text);
+                Assert.Contains("导弹", Program.Field<Label>("labelFighting").Text);
                 Program.Field<IWeapons>("Weapons").Count = 0;
                 Shoot();
                 System.Threading.Thread.Sleep(300);
@@ -118,7 +108,7 @@ namespace CytaNo.Tests
             }
             finally
             {
-                Click("自杀ToolStripMenuItem");
+                Program.Click("自杀ToolStripMenuItem");
             }
         }
 
@@ -129,9 +119,9 @@ namespace CytaNo.Tests
             OpenRefereeMode();
             try
             {
-                Program.Run(() => Control<PictureBox>("p_pic").Image = null);
+                Program.Run(() => Program.Field<PictureBox>("p_pic").Image = null);
                 robot.Send(0xFF, 0x42, 0x03, 0x00, 0xFF);
-                Assert.True(ModalBoxes.WaitFor(() => Control<PictureBox>("p_pic").Image != null));
+                Assert.True(ModalBoxes.WaitFor(() => Program.Field<PictureBox>("p_pic").Image != null));
                 Assert.Equal("FF420300FF", referee.ReadLine());
 
                 Program.Field<IWeapons>("Weapons").Count = 1;
@@ -140,7 +130,7 @@ namespace CytaNo.Tests
             }
             finally
             {
-                Click("自杀ToolStripMenuItem");
+                Program.Click("自杀ToolStripMenuItem");
             }
         }
 
@@ -149,16 +139,16 @@ namespace CytaNo.Tests
         {
             robot.Link();
             robot.Clear();
-            Click("原地复活ToolStripMenuItem1");
+            Program.Click("原地复活ToolStripMenuItem1");
             Assert.True(RobotFightingConstant.FIGHTING_MODE);
             Assert.True(robot.Got("FF 43 00 00 FF"));
-            Click("自杀ToolStripMenuItem");
+            Program.Click("自杀ToolStripMenuItem");
             Assert.False(RobotFightingConstant.FIGHTING_MODE);
             Assert.Equal(0, Constant.SignalType);
 
             Constant.ControlType = (int)Constant.ControlMode.None;
             using (new ModalBoxes())
-                Click("原地复活ToolStripMenuItem1");
+                Program.Click("原地复活ToolStripMenuItem1");
             Assert.False(RobotFightingConstant.FIGHTING_MODE);
         }
 
@@ -166,7 +156,7 @@ namespace CytaNo.Tests
         public void Help_OpensTheRulesPageAndItsTwoTexts()
         {
             MainForm form = Program.MainForm;
-            Click("对战模式使用说明ToolStripMenuItem");
+            Program.Click("对战模式使用说明ToolStripMenuItem");
             RobotWarriors_Helper helper = null;
             Assert.True(ModalBoxes.WaitFor(() => (helper = Application.OpenForms.OfType<RobotWarriors_Helper>().FirstOrDefault()) != null));
             try

@@ -9,10 +9,6 @@ namespace CytaNo.Tests
     /// <summary>The language menu, through the main window as Main builds it.</summary>
     public class LanguageTests
     {
-        static void Click(string menuItem)
-        {
-            Program.Run(() => Program.Field<ToolStripMenuItem>(menuItem).PerformClick());
-        }
 
         [Fact]
         public void LanguageMenu_SavesTheChoiceReloadsTheMessagesAndRestoresTheVersionTexts()
@@ -20,21 +16,21 @@ namespace CytaNo.Tests
             MainForm form = Program.MainForm;
             try
             {
-                Click("中文默认ToolStripMenuItem");
+                Program.Click("中文默认ToolStripMenuItem");
                 Assert.Equal(MultiLanguage.zh_cn, MultiLanguage.ReadDefaultLanguage());
                 Assert.Equal("WiFi已连接", (string)Constant.MessageResource_Engine["WifiSuccessPrompt"]);
                 // The engine takes the Chinese company text for the language the menu wrote.
                 Assert.Equal(Constant.COMPANY_VERSION_ZH, Program.Field<StatusStrip>("statusBar").Items[2].Text);
                 Assert.Equal(Constant.ENGINE_VERSION, form.Text);
 
-                Click("俄语ToolStripMenuItem");
+                Program.Click("俄语ToolStripMenuItem");
                 Assert.Equal("Русский (русский язык)", MultiLanguage.ReadDefaultLanguage());
                 Assert.Equal("Подсказка", (string)Constant.MessageResource_Engine["Hint"]);
                 Assert.Equal(Constant.COMPANY_VERSION_EN, Program.Field<StatusStrip>("statusBar").Items[2].Text);
             }
             finally
             {
-                Click("英文ToolStripMenuItem");
+                Program.Click("英文ToolStripMenuItem");
             }
             Assert.Equal("Hint", (string)Constant.MessageResource_Engine["Hint"]);
             Assert.True(File.Exists(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "MultiLanguage", "DefaultLanguage.xml")));

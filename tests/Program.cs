@@ -63,6 +63,12 @@ namespace CytaNo.Tests
             return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(MainForm);
         }
 
+        /// <summary>Clicks one of the window's menu items on its UI thread.</summary>
+        public static void Click(string menuItem)
+        {
+            Run(() => Field<ToolStripMenuItem>(menuItem).PerformClick());
+        }
+
         /// <summary>Calls one of the window's own methods (an event handler, an init step) on its UI thread.</summary>
         public static void Call(string method, params object[] arguments)
         {

@@ -14,16 +14,6 @@ namespace CytaNo.Tests
     {
         readonly RobotPeer robot = RobotPeer.Shared;
 
-        static T Control<T>(string name)
-        {
-            return Program.Field<T>(name);
-        }
-
-        static void Click(string menuItem)
-        {
-            Program.Run(() => Control<ToolStripMenuItem>(menuItem).PerformClick());
-        }
-
         [Fact]
         public void WiFi_ConnectsStartsTheHeartbeatAndSetsTheMotorType_ARefusedLinkStaysUnlinked()
         {
@@ -33,14 +23,14 @@ namespace CytaNo.Tests
             Constant.Port = closedPort;
             using (ModalBoxes boxes = new ModalBoxes())
             {
-                Click("wIFIModeToolStripMenuItem");
+                Program.Click("wIFIModeToolStripMenuItem");
                 Assert.Equal(new[] { "Connection failed" }, boxes.Captions);
             }
             Assert.Equal(2, Constant.ControlType);
-            Assert.Equal("Connecting to the robot…", Control<ToolStripStatusLabel>("Systemstatus").Text);
+            Assert.Equal("Connecting to the robot…", Program.Field<ToolStripStatusLabel>("Systemstatus").Text);
             // Unlinked, the meters' commands only show the "no link" box.
             using (new ModalBoxes())
-                Program.Run(() => Control<SpeedMeter.SpeedMeter>("speedMeterLeft").Value = Control<SpeedMeter.SpeedMeter>("speedMeterRight").Value = 0);
+                Program.Run(() => Program.Field<SpeedMeter.SpeedMeter>("speedMeterLeft").Value = Program.Field<SpeedMeter.SpeedMeter>("speedMeterRight").Value = 0);
 
             robot.Clear();
             robot.Link();
@@ -49,7 +39,7 @@ namespace CytaNo.Tests
             Assert.True(robot.Got("FF 02 01 64 FF") && robot.Got("FF 02 02 64 FF"), "speed");
             // The configured drive codes 38/3C/34/30 are layout 1: the servo motor type, as text.
             Assert.True(robot.Got("CMD_MOTOR_TYPE_CHANGE_TO_SERVO;"), "motor type");
-            Assert.Equal("WiFi connected", Control<ToolStripStatusLabel>("Systemstatus").Text);
+            Assert.Equal("WiFi connected", Program.Field<ToolStripStatusLabel>("Systemstatus").Text);
 
             // Linking again replaces the connection; the old one's end passes quietly and frames come in.
             using (ModalBoxes boxes = new ModalBoxes())
@@ -57,7 +47,7 @@ namespace CytaNo.Tests
                 Constant.ControlType = (int)Constant.ControlMode.None;
                 robot.Link();
                 robot.Send(0xFF, 0x11, 0x22, 0x00, 0xFF);
-                Assert.True(ModalBoxes.WaitFor(() => Control<VerticalProgressBar.VerticalProgressBar>("ProgressBar1").Value == 0x22));
+                Assert.True(ModalBoxes.WaitFor(() => Program.Field<VerticalProgressBar.VerticalProgressBar>("ProgressBar1").Value == 0x22));
                 System.Threading.Thread.Sleep(300);
                 Assert.Empty(boxes.Captions);
             }
@@ -87,7 +77,7 @@ namespace CytaNo.Tests
                 Constant.BTComName = "";
                 using (ModalBoxes boxes = new ModalBoxes())
                 {
-                    Click("BluetoothToolStripMenuItem");
+                    Program.Click("BluetoothToolStripMenuItem");
                     Assert.Equal(new[] { "Warning" }, boxes.Captions);
                 }
 
@@ -97,8 +87,8 @@ namespace CytaNo.Tests
                     robotPort.Open();
                     // Unlinked, the meter's command only shows the "no link" box.
                     using (new ModalBoxes())
-                        Program.Run(() => Control<SpeedMeter.SpeedMeter>("speedMeterLeft").Value = 0);
-                    Click("BluetoothToolStripMenuItem");
+                        Program.Run(() => Program.Field<SpeedMeter.SpeedMeter>("speedMeterLeft").Value = 0);
+                    Program.Click("BluetoothToolStripMenuItem");
                     Assert.Equal(1, Constant.ControlType);
                     Assert.Equal(9600, Constant.BTCom.BaudRate);
                     byte[] speed = new byte[5];
@@ -161,7 +151,7 @@ namespace CytaNo.Tests
             robot.Link();
             foreach (int n in new[] { 1, 21 })
             {
-                Button button = Control<Button>("btnCustom" + n);
+                Button button = Program.Field<Button>("btnCustom" + n);
                 Assert.Equal("Custom" + n, button.Text);
                 robot.Clear();
                 Program.Raise(button, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
@@ -177,27 +167,27 @@ namespace CytaNo.Tests
             robot.Link();
             robot.Clear();
             // Light switch: on, then off.
-            myButton.myButtonCheck light = Control<myButton.myButtonCheck>("btnLightSwitch");
+            myButton.myButtonCheck light = Program.Field<myButton.myButtonCheck>("btnLightSwitch");
             Program.Raise(light, "OnClick", EventArgs.Empty);
             Assert.True(robot.Got(Frame(Constant.CMD_TurnOnLight)));
             Program.Raise(light, "OnClick", EventArgs.Empty);
             Assert.True(robot.Got(Frame(Constant.CMD_TurnOffLight)));
             // Speaker: the beeper sounds while the button is held.
-            LBSoft.IndustrialCtrls.Buttons.LBButton speaker = Control<LBSoft.IndustrialCtrls.Buttons.LBButton>("ButtonSpeaker");
+            LBSoft.IndustrialCtrls.Buttons.LBButton speaker = Program.Field<LBSoft.IndustrialCtrls.Buttons.LBButton>("ButtonSpeaker");
             Program.Raise(speaker, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             Assert.True(robot.Got(Frame(Constant.CMD_BeepOn)));
             Program.Raise(speaker, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             Assert.True(robot.Got(Frame(Constant.CMD_BeepOff)));
             // Speed meters.
-            Program.Run(() => Control<SpeedMeter.SpeedMeter>("speedMeterRight").Value = 42);
+            Program.Run(() => Program.Field<SpeedMeter.SpeedMeter>("speedMeterRight").Value = 42);
             Assert.True(robot.Got("FF 02 02 2A FF"));
             // Servo calibration and standby are text commands.
-            Program.Run(() => Control<Button>("btnGearsRegual").PerformClick());
+            Program.Run(() => Program.Field<Button>("btnGearsRegual").PerformClick());
             Assert.True(robot.Got("CMD_SERVO_CALIBRATION"));
-            Program.Run(() => Control<Button>("btnGearStandby").PerformClick());
+            Program.Run(() => Program.Field<Button>("btnGearStandby").PerformClick());
             Assert.True(robot.Got("CMD_SERVO_RESET"));
             // Wrist scrollbar.
-            Program.Run(() => Control<HScrollBar>("Scrollbar_Wrist").Value = 77);
+            Program.Run(() => Program.Field<HScrollBar>("Scrollbar_Wrist").Value = 77);
             Program.Call("Scrollbar_Wrist_Scroll", null, new ScrollEventArgs(ScrollEventType.ThumbPosition, 0, 77));
             Assert.True(robot.Got("FF 01 03 4D FF"));
         }
@@ -207,18 +197,18 @@ namespace CytaNo.Tests
         {
             robot.Link();
             robot.Clear();
-            myButton.myButtonCheck learnOrSend = Control<myButton.myButtonCheck>("ButtonLearnOrSend");
+            myButton.myButtonCheck learnOrSend = Program.Field<myButton.myButtonCheck>("ButtonLearnOrSend");
             Program.Run(() => learnOrSend.Checked = true);
             Program.Call("ButtonRCUP_Click", null, EventArgs.Empty);
             Assert.True(robot.Got(Frame(ConfigTools.ReadConfig(Constant.RC_UP_LEARN))));
             Program.Run(() => learnOrSend.Checked = false);
-            Program.Raise(Control<Control>("ButtonOK"), "OnClick", EventArgs.Empty);
+            Program.Raise(Program.Field<Control>("ButtonOK"), "OnClick", EventArgs.Empty);
             Assert.True(robot.Got(Frame(ConfigTools.ReadConfig(Constant.RC_OK_SEND))));
 
-            LBSoft.IndustrialCtrls.Leds.LBLed led = Control<LBSoft.IndustrialCtrls.Leds.LBLed>("lbLedRC");
-            Program.Raise(Control<Control>("ButtonOK"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            LBSoft.IndustrialCtrls.Leds.LBLed led = Program.Field<LBSoft.IndustrialCtrls.Leds.LBLed>("lbLedRC");
+            Program.Raise(Program.Field<Control>("ButtonOK"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             Assert.Equal(LBSoft.IndustrialCtrls.Leds.LBLed.LedState.Blink, led.State);
-            Program.Raise(Control<Control>("ButtonOK"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Program.Raise(Program.Field<Control>("ButtonOK"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             Assert.Equal(LBSoft.IndustrialCtrls.Leds.LBLed.LedState.Off, led.State);
         }
 
@@ -226,7 +216,7 @@ namespace CytaNo.Tests
         public void AngleCompensationAndServoDirections_AreSavedToConfigAndReadBack()
         {
             MainForm form = Program.MainForm;
-            TextBox angle1 = Control<TextBox>("tbAngle1Compensate");
+            TextBox angle1 = Program.Field<TextBox>("tbAngle1Compensate");
             string saved = ConfigTools.ReadConfig(Constant.CONFIG_ANGLE1_COMPENSATE);
             try
             {
@@ -243,7 +233,7 @@ namespace CytaNo.Tests
                 Assert.Equal("33", angle1.Text);
                 Assert.Equal(33, Constant.Angle1Compensate);
 
-                DevComponents.DotNetBar.Controls.CheckBoxX turn = Control<DevComponents.DotNetBar.Controls.CheckBoxX>("Gear5Turn");
+                DevComponents.DotNetBar.Controls.CheckBoxX turn = Program.Field<DevComponents.DotNetBar.Controls.CheckBoxX>("Gear5Turn");
                 Program.Run(() => turn.Checked = true);
                 Program.Call("SetGearsTurn");
                 Assert.Equal("1", ConfigTools.ReadConfig(Constant.CONFIG_GEAR5_TURN));
@@ -251,7 +241,7 @@ namespace CytaNo.Tests
             finally
             {
                 Program.Run(() => angle1.Text = saved);
-                Program.Run(() => Control<DevComponents.DotNetBar.Controls.CheckBoxX>("Gear5Turn").Checked = false);
+                Program.Run(() => Program.Field<DevComponents.DotNetBar.Controls.CheckBoxX>("Gear5Turn").Checked = false);
                 Program.Call("SetGearsTurn");
             }
         }
@@ -267,24 +257,24 @@ namespace CytaNo.Tests
             try
             {
                 robot.Send(0xFF, 0x11, 0x80, 0x00, 0xFF);
-                Assert.True(ModalBoxes.WaitFor(() => Control<VerticalProgressBar.VerticalProgressBar>("ProgressBar1").Value == 0x80));
+                Assert.True(ModalBoxes.WaitFor(() => Program.Field<VerticalProgressBar.VerticalProgressBar>("ProgressBar1").Value == 0x80));
                 robot.Send(0xFF, 0x16, 0x21, 0x00, 0xFF);
-                Assert.True(ModalBoxes.WaitFor(() => Control<VerticalProgressBar.VerticalProgressBar>("ProgressBar6").Value == 0x21));
+                Assert.True(ModalBoxes.WaitFor(() => Program.Field<VerticalProgressBar.VerticalProgressBar>("ProgressBar6").Value == 0x21));
 
-                System.Drawing.Image radar = Control<PictureBox>("RadarPanel").Image;
+                System.Drawing.Image radar = Program.Field<PictureBox>("RadarPanel").Image;
                 robot.Send(0xFF, 0x03, 0x20, 0x2D, 0xFF);
-                Assert.True(ModalBoxes.WaitFor(() => Control<LBSoft.IndustrialCtrls.Meters.LBDigitalMeter>("lbRadarMeterAngle").Value == 45));
-                Assert.Equal(32, Control<LBSoft.IndustrialCtrls.Meters.LBDigitalMeter>("lbRadarMeterDistance").Value);
-                Assert.NotSame(radar, Control<PictureBox>("RadarPanel").Image);
+                Assert.True(ModalBoxes.WaitFor(() => Program.Field<LBSoft.IndustrialCtrls.Meters.LBDigitalMeter>("lbRadarMeterAngle").Value == 45));
+                Assert.Equal(32, Program.Field<LBSoft.IndustrialCtrls.Meters.LBDigitalMeter>("lbRadarMeterDistance").Value);
+                Assert.NotSame(radar, Program.Field<PictureBox>("RadarPanel").Image);
 
-                Program.Run(() => Control<TextBox>("Config_mileage_coefficient").Text = "1000");
+                Program.Run(() => Program.Field<TextBox>("Config_mileage_coefficient").Text = "1000");
                 robot.Send(0xFF, 0x71, 0x01, 0x2C, 0xFF);
-                Assert.True(ModalBoxes.WaitFor(() => Control<Label>("label137").Text == "300"));
-                Assert.Equal("0.300", Control<Label>("label135").Text);
+                Assert.True(ModalBoxes.WaitFor(() => Program.Field<Label>("label137").Text == "300"));
+                Assert.Equal("0.300", Program.Field<Label>("label135").Text);
 
                 robot.Send(0xFF, 0x01, 0x7B, 0x01, 0xFF);
-                Assert.True(ModalBoxes.WaitFor(() => Control<Label>("labelVoltage").Text == "12.3v"));
-                Assert.Equal(DevComponents.DotNetBar.eLedState.On, Control<DevComponents.DotNetBar.Controls.LedIndicator>("LEDBatteryStatus").Status);
+                Assert.True(ModalBoxes.WaitFor(() => Program.Field<Label>("labelVoltage").Text == "12.3v"));
+                Assert.Equal(DevComponents.DotNetBar.eLedState.On, Program.Field<DevComponents.DotNetBar.Controls.LedIndicator>("LEDBatteryStatus").Status);
 
                 robot.Send(0xFF, 0xA8, 0x00, 0x00, 0xFF);
                 Assert.True(ModalBoxes.WaitFor(() => acknowledged));
@@ -299,19 +289,19 @@ namespace CytaNo.Tests
         public void RadarScanAndDataChart_StartAndStop()
         {
             MainForm form = Program.MainForm;
-            Program.Raise(Control<myButton.myButtonCheck>("buttonRadar"), "OnClick", EventArgs.Empty);
+            Program.Raise(Program.Field<myButton.myButtonCheck>("buttonRadar"), "OnClick", EventArgs.Empty);
             Assert.True(Program.Field<Blaney.Radar>("MyRadar").DrawScanLine);
-            Program.Raise(Control<myButton.myButtonCheck>("buttonRadar"), "OnClick", EventArgs.Empty);
+            Program.Raise(Program.Field<myButton.myButtonCheck>("buttonRadar"), "OnClick", EventArgs.Empty);
             Assert.False(Program.Field<Blaney.Radar>("MyRadar").DrawScanLine);
 
-            UI.StatusChart chart = Control<UI.StatusChart>("DataChart");
-            Program.Run(() => Control<TextBox>("txtDataCollectInterval").Text = "250");
+            UI.StatusChart chart = Program.Field<UI.StatusChart>("DataChart");
+            Program.Run(() => Program.Field<TextBox>("txtDataCollectInterval").Text = "250");
             Assert.Equal(250, chart.Interval);
-            Program.Raise(Control<Button>("btnStartCollect"), "OnClick", EventArgs.Empty);
-            Assert.False(Control<Button>("btnStartCollect").Enabled);
-            Assert.True(Control<Button>("btnStopCollect").Enabled);
-            Program.Raise(Control<Button>("btnStopCollect"), "OnClick", EventArgs.Empty);
-            Assert.True(Control<Button>("btnStartCollect").Enabled);
+            Program.Raise(Program.Field<Button>("btnStartCollect"), "OnClick", EventArgs.Empty);
+            Assert.False(Program.Field<Button>("btnStartCollect").Enabled);
+            Assert.True(Program.Field<Button>("btnStopCollect").Enabled);
+            Program.Raise(Program.Field<Button>("btnStopCollect"), "OnClick", EventArgs.Empty);
+            Assert.True(Program.Field<Button>("btnStartCollect").Enabled);
         }
     }
 }

@@ -17,19 +17,14 @@ namespace CytaNo.Tests
             if (OpenButton.Checked) Program.Raise(OpenButton, "OnClick", EventArgs.Empty);
         }
 
-        static T Control<T>(string name)
-        {
-            return Program.Field<T>(name);
-        }
-
         static motion.CameraWindow Window(int n)
         {
-            return Control<motion.CameraWindow>("cameraWindow" + n);
+            return Program.Field<motion.CameraWindow>("cameraWindow" + n);
         }
 
         static myButton.myButtonCheck OpenButton
         {
-            get { return Control<myButton.myButtonCheck>("ButtonOpenVideo"); }
+            get { return Program.Field<myButton.myButtonCheck>("ButtonOpenVideo"); }
         }
 
         /// <summary>Opens the four cameras on the stand-in as the open button does, if they are not open.</summary>
@@ -53,20 +48,16 @@ namespace CytaNo.Tests
         {
             OpenVideo();
             Assert.True(ModalBoxes.WaitFor(() => Enumerable.Range(1, 4).All(n => Window(n).Camera != null && Window(n).Camera.LastFrame != null), 10000));
-            Assert.True(ModalBoxes.WaitFor(() => Control<ToolStripStatusLabel>("fpsPanel").Text.StartsWith("Frame rate: ") && !Control<ToolStripStatusLabel>("fpsPanel").Text.Contains(" 0.0 "), 5000));
+            Assert.True(ModalBoxes.WaitFor(() => Program.Field<ToolStripStatusLabel>("fpsPanel").Text.StartsWith("Frame rate: ") && !Program.Field<ToolStripStatusLabel>("fpsPanel").Text.Contains(" 0.0 "), 5000));
             // Camera 1's frame is on screen: the stand-in's grey field.
             Assert.Equal(Color.DimGray.ToArgb() & 0xF0F0F0, Picture(Window(1)).GetPixel(400, 400).ToArgb() & 0xF0F0F0);
 
             Program.Raise(OpenButton, "OnClick", EventArgs.Empty);
             Assert.All(Enumerable.Range(1, 4), n => Assert.Null(Window(n).Camera));
-            Assert.Equal("", Control<ToolStripStatusLabel>("fpsPanel").Text);
-            Assert.False(Control<Button>("btnTakePhotos").Enabled);
+            Assert.Equal("", Program.Field<ToolStripStatusLabel>("fpsPanel").Text);
+            Assert.False(Program.Field<Button>("btnTakePhotos").Enabled);
         }
     
-        static void Click(string menuItem)
-        {
-            Program.Run(() => Control<ToolStripMenuItem>(menuItem).PerformClick());
-        }
 
         static bool IsRed(Color c)
         {
@@ -77,12 +68,12 @@ namespace CytaNo.Tests
         public void StreamTab_PlaysCamera1WhileSelectedWithVideoOn()
         {
             OpenVideo();
-            DevComponents.DotNetBar.TabControl tabs = Control<DevComponents.DotNetBar.TabControl>("tabControl1");
+            DevComponents.DotNetBar.TabControl tabs = Program.Field<DevComponents.DotNetBar.TabControl>("tabControl1");
             try
             {
                 Program.Run(() => tabs.SelectedTabIndex = 5);
                 Program.Call("tabItem14_Click", null, EventArgs.Empty);
-                XRStream.StreamPlayerControl player = Control<XRStream.StreamPlayerControl>("streamPlayerControl1");
+                XRStream.StreamPlayerControl player = Program.Field<XRStream.StreamPlayerControl>("streamPlayerControl1");
                 Assert.True(ModalBoxes.WaitFor(() => player.Width > 0 && (Picture(player).GetPixel(player.Width / 2, player.Height - 20).ToArgb() & 0xF0F0F0) == (Color.DimGray.ToArgb() & 0xF0F0F0), 10000));
             }
             finally
@@ -96,16 +87,16 @@ namespace CytaNo.Tests
         public void FourViews_DoubleClickEnlargesOne_OneViewPutsThemBack_MirrorFlipsCamera1()
         {
             MainForm form = Program.MainForm;
-            Button pip = Control<Button>("btnPIP");
-            Control fourView = Control<Control>("tabControlPanel5");
+            Button pip = Program.Field<Button>("btnPIP");
+            Control fourView = Program.Field<Control>("tabControlPanel5");
             Program.Raise(pip, "OnClick", EventArgs.Empty);
             try
             {
                 Assert.All(Enumerable.Range(1, 4), n => Assert.Same(fourView, Window(n).Parent));
                 // Mono may apply a late size event from the X server first; the quarter size follows.
                 Assert.True(ModalBoxes.WaitFor(() => new Size(360, 240) == Window(4).Size, 2000), Window(4).Size.ToString());
-                Assert.True(Control<DevComponents.DotNetBar.TabItem>("tabItem10").Visible);
-                Assert.False(Control<DevComponents.DotNetBar.TabItem>("tabItem6").Visible);
+                Assert.True(Program.Field<DevComponents.DotNetBar.TabItem>("tabItem10").Visible);
+                Assert.False(Program.Field<DevComponents.DotNetBar.TabItem>("tabItem6").Visible);
 
                 Program.Raise(Window(2), "OnDoubleClick", EventArgs.Empty);
                 Assert.Equal(new Size(720, 480), Window(2).Size);
@@ -115,17 +106,17 @@ namespace CytaNo.Tests
             {
                 Program.Raise(pip, "OnClick", EventArgs.Empty);
             }
-            Assert.Same(Control<Control>("tabControlPanel3"), Window(3).Parent);
-            Assert.True(Control<DevComponents.DotNetBar.TabItem>("tabItem14").Visible);
+            Assert.Same(Program.Field<Control>("tabControlPanel3"), Window(3).Parent);
+            Assert.True(Program.Field<DevComponents.DotNetBar.TabItem>("tabItem14").Visible);
             Assert.Equal(new Size(720, 480), Window(1).Size);
 
-            Click("水平镜像ToolStripMenuItem");
+            Program.Click("水平镜像ToolStripMenuItem");
             Assert.True(Window(1).RotateNoneFlipX);
-            Click("水平镜像ToolStripMenuItem");
+            Program.Click("水平镜像ToolStripMenuItem");
             Assert.False(Window(1).RotateNoneFlipX);
-            Click("垂直镜像ToolStripMenuItem");
+            Program.Click("垂直镜像ToolStripMenuItem");
             Assert.True(Window(1).RotateNoneFlipY);
-            Click("垂直镜像ToolStripMenuItem");
+            Program.Click("垂直镜像ToolStripMenuItem");
         }
 
         [Fact]
@@ -134,7 +125,7 @@ namespace CytaNo.Tests
             OpenVideo();
             foreach (string mode in new[] { "探测模式1", "探测模式2", "探测模式3", "探测模式4", "探测模式5", "标准" })
             {
-                Click(mode + "ToolStripMenuItem");
+                Program.Click(mode + "ToolStripMenuItem");
                 // Frames from before the change have gone by.
                 System.Threading.Thread.Sleep(500);
                 bool marked = ModalBoxes.WaitFor(() =>
@@ -156,21 +147,21 @@ namespace CytaNo.Tests
             motion.CameraWindow window = Window(1);
             try
             {
-                Click("十字准星ToolStripMenuItem");
+                Program.Click("十字准星ToolStripMenuItem");
                 Assert.True(IsRed(Picture(window).GetPixel(window.Width / 2, window.Height / 2)));
-                Click("圆形准星ToolStripMenuItem");
+                Program.Click("圆形准星ToolStripMenuItem");
                 Bitmap circle = Picture(window);
                 Assert.True(IsRed(circle.GetPixel(window.Width / 2 - 10, window.Height / 2)) && !IsRed(circle.GetPixel(window.Width / 2, window.Height / 2)));
-                Click("无准星ToolStripMenuItem");
+                Program.Click("无准星ToolStripMenuItem");
                 Assert.False(IsRed(Picture(window).GetPixel(window.Width / 2, window.Height / 2)));
 
-                Click("CheckLineToolStripMenuItem");
+                Program.Click("CheckLineToolStripMenuItem");
                 Bitmap lines = Picture(window);
                 Assert.True(Enumerable.Range(window.Width / 2 - 4, 8).Any(x => lines.GetPixel(x, 2 * window.Height / 3).G > 100 && lines.GetPixel(x, 2 * window.Height / 3).R < 80));
             }
             finally
             {
-                if (Control<ToolStripMenuItem>("CheckLineToolStripMenuItem").Checked) Click("CheckLineToolStripMenuItem");
+                if (Program.Field<ToolStripMenuItem>("CheckLineToolStripMenuItem").Checked) Program.Click("CheckLineToolStripMenuItem");
             }
         }
 
@@ -183,18 +174,18 @@ namespace CytaNo.Tests
             motion.CameraWindow window = Window(1);
             try
             {
-                Click("绝对位置控制云台ToolStripMenuItem");
+                Program.Click("绝对位置控制云台ToolStripMenuItem");
                 robot.Clear();
                 Program.Raise(window, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 180, 240, 0));
                 Program.Raise(window, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 180, 240, 0));
                 // 180 of 720 px is 45 degrees, 240 of 480 px is 90.
                 Assert.True(robot.Got("FF 01 07 2D FF") && robot.Got("FF 01 08 5A FF"), "absolute");
-                Assert.Equal("45", Control<LEDNumber.LEDNumber>("ledNumberX").LEDText);
-                Assert.Equal("90", Control<LEDNumber.LEDNumber>("ledNumberY").LEDText);
+                Assert.Equal("45", Program.Field<LEDNumber.LEDNumber>("ledNumberX").LEDText);
+                Assert.Equal("90", Program.Field<LEDNumber.LEDNumber>("ledNumberY").LEDText);
                 // The target box where the mouse is.
                 Assert.True(ModalBoxes.WaitFor(() => Picture(window).GetPixel(170, 240).B > 150), "box at the mouse");
 
-                Click("相对位置控制云台ToolStripMenuItem");
+                Program.Click("相对位置控制云台ToolStripMenuItem");
                 robot.Clear();
                 Program.Raise(window, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 400, 240, 0));
                 Assert.True(robot.Got("FF 01 07"), "relative");
@@ -202,7 +193,7 @@ namespace CytaNo.Tests
             }
             finally
             {
-                Click("不开启鼠标控制云台ToolStripMenuItem");
+                Program.Click("不开启鼠标控制云台ToolStripMenuItem");
             }
         }
 
@@ -214,7 +205,7 @@ namespace CytaNo.Tests
             int before = Directory.Exists(folder) ? Directory.GetFiles(folder).Length : 0;
             using (ModalBoxes boxes = new ModalBoxes())
             {
-                Program.Raise(Control<Button>("btnTakePhotos"), "OnClick", EventArgs.Empty);
+                Program.Raise(Program.Field<Button>("btnTakePhotos"), "OnClick", EventArgs.Empty);
                 Assert.Equal(new[] { "Photo" }, boxes.Captions);
             }
             string photo = Directory.GetFiles(folder).OrderBy(File.GetLastWriteTime).Last();
@@ -236,12 +227,12 @@ namespace CytaNo.Tests
                 dialog.Invoke(new Action(() => dialog.DialogResult = DialogResult.OK));
             });
             answer.Start();
-            Program.Raise(Control<Button>("btnVideoRecord"), "OnClick", EventArgs.Empty);
+            Program.Raise(Program.Field<Button>("btnVideoRecord"), "OnClick", EventArgs.Empty);
             answer.Join();
             System.Threading.Thread.Sleep(1500);
             using (ModalBoxes boxes = new ModalBoxes())
             {
-                Program.Raise(Control<Button>("btnStopVideoRecord"), "OnClick", EventArgs.Empty);
+                Program.Raise(Program.Field<Button>("btnStopVideoRecord"), "OnClick", EventArgs.Empty);
                 Assert.Equal(new[] { "Hint" }, boxes.Captions);
             }
             string avi = Directory.GetFiles(folder).Except(before).Single();
