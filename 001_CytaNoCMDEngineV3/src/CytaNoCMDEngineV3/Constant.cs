@@ -418,8 +418,8 @@ namespace CytaNoCMDEngineV3
         /// <summary>
         /// Both version files sit in a Version folder under the startup directory.
         /// </summary>
-        public static string LocalVersionFile = Application.StartupPath + "\\Version\\Version.txt";
-        public static string UpdateVersionFile = Application.StartupPath + "\\Version\\NewVersion.txt";
+        public static string LocalVersionFile = System.IO.Path.Combine(Application.StartupPath, "Version", "Version.txt");
+        public static string UpdateVersionFile = System.IO.Path.Combine(Application.StartupPath, "Version", "NewVersion.txt");
         public static string HttpUpdateVersionFile = "/";
         public static int ACTION_TYPE = 0;
     }  
