@@ -35,5 +35,26 @@ namespace CytaNo.Tests
             Assert.Equal("Hint", (string)Constant.MessageResource_Engine["Hint"]);
             Assert.True(File.Exists(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "MultiLanguage", "DefaultLanguage.xml")));
         }
+    
+        [Fact]
+        public void HelpAndTipDialogs_ShowTheirTextInTheCurrentLanguage()
+        {
+            MainForm form = Program.MainForm;
+            foreach (string open in new[] { "帮助ToolStripMenuItem1", "btnFollowLine" })
+            {
+                string shown = null;
+                System.Threading.Thread reader = new System.Threading.Thread(() =>
+                {
+                    ModalBoxes.WaitFor(() => System.Linq.Enumerable.Any(System.Linq.Enumerable.OfType<TextForm>(Application.OpenForms), f => f.Visible));
+                    TextForm dialog = System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<TextForm>(Application.OpenForms));
+                    dialog.Invoke(new System.Action(() => { shown = dialog.Controls["textContent"].Text; dialog.Close(); }));
+                });
+                reader.Start();
+                if (open.StartsWith("btn")) Program.Raise(Program.Field<Button>(open), "OnClick", System.EventArgs.Empty);
+                else Program.Click(open);
+                reader.Join();
+                Assert.False(string.IsNullOrEmpty(shown), open);
+            }
+        }
     }
 }

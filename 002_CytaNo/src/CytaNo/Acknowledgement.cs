@@ -17,7 +17,7 @@ namespace CytaNo
         {
             // The file path has no extension. The text is loaded before the language strings are
             // applied.
-            Read(Application.StartupPath + "\\MultiLanguage\\Acknowledgement");
+            Read(Path.Combine(Application.StartupPath, "MultiLanguage", "Acknowledgement"));
             MultilangXML.MultiLanguage.getNames(this);
         }
 
