@@ -45,9 +45,11 @@ namespace CytaNo.Tests
                 string shown = null;
                 System.Threading.Thread reader = new System.Threading.Thread(() =>
                 {
-                    ModalBoxes.WaitFor(() => System.Linq.Enumerable.Any(System.Linq.Enumerable.OfType<TextForm>(Application.OpenForms), f => f.Visible));
-                    TextForm dialog = System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<TextForm>(Application.OpenForms));
-                    dialog.Invoke(new System.Action(() => { shown = dialog.Controls["textContent"].Text; dialog.Close(); }));
+                    TextForm dialog = null;
+                    ModalBoxes.WaitFor(() => (dialog = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<TextForm>(Application.OpenForms), f => f.Visible && f.Name != "HelpForm" == open.StartsWith("btn"))) != null);
+                    // The text is set as the dialog loads.
+                    ModalBoxes.WaitFor(() => (shown = dialog.Controls["textContent"].Text) != "", 3000);
+                    dialog.Invoke(new System.Action(dialog.Close));
                 });
                 reader.Start();
                 if (open.StartsWith("btn")) Program.Raise(Program.Field<Button>(open), "OnClick", System.EventArgs.Empty);

@@ -20,7 +20,8 @@ namespace CytaNo.Tests
         {
             get
             {
-                if (cameraUrl == null)
+                // A port picked free may be taken before the stand-in binds it; it then exits and is started again.
+                for (int attempt = 0; cameraUrl == null && attempt < 5; attempt++)
                 {
                     int command = FreePort(), camera = FreePort(), licence = FreePort(), referee = FreePort();
                     Process standIn = Process.Start(new ProcessStartInfo("mono",
@@ -29,10 +30,11 @@ namespace CytaNo.Tests
                         UseShellExecute = false,
                         RedirectStandardInput = true
                     });
+                    ModalBoxes.WaitFor(() => standIn.HasExited || Listening(camera), 20000);
+                    if (standIn.HasExited) continue;
                     AppDomain.CurrentDomain.DomainUnload += delegate { standIn.Kill(); };
                     AppDomain.CurrentDomain.ProcessExit += delegate { if (!standIn.HasExited) standIn.Kill(); };
                     cameraUrl = "http://127.0.0.1:" + camera + "/?action=stream";
-                    ModalBoxes.WaitFor(() => Listening(camera), 10000);
                 }
                 return cameraUrl;
             }

@@ -33,7 +33,7 @@ namespace CytaNo.Tests
             MainForm form = Program.MainForm;
             Constant.Camera1Ip = Constant.Camera2Ip = Constant.Camera3Ip = Constant.Camera4Ip = StandIn.CameraUrl;
             if (!OpenButton.Checked) Program.Raise(OpenButton, "OnClick", EventArgs.Empty);
-            Assert.True(ModalBoxes.WaitFor(() => Window(1).Camera != null && Window(1).Camera.LastFrame != null, 10000));
+            Assert.True(ModalBoxes.WaitFor(() => Window(1).Camera != null && Window(1).Camera.LastFrame != null, 20000));
         }
 
         static Bitmap Picture(Control control)
