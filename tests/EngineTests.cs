@@ -93,10 +93,7 @@ namespace CytaNo.Tests
             Connect();
             Assert.True(peer.Connected);
 
-            TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
-            closed.Start();
-            string port = ((IPEndPoint)closed.LocalEndpoint).Port.ToString();
-            closed.Stop();
+            string port = StandIn.FreePort().ToString();
             using (ModalBoxes boxes = new ModalBoxes())
             {
                 Program.Run(() => Assert.False(engine.InitWIFISocket("127.0.0.1", port)));

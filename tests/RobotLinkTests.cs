@@ -18,9 +18,8 @@ namespace CytaNo.Tests
         public void WiFi_ConnectsStartsTheHeartbeatAndSetsTheMotorType_ARefusedLinkStaysUnlinked()
         {
             MainForm form = Program.MainForm;
-            TcpPortClosed(out string closedPort);
             Constant.ControlType = (int)Constant.ControlMode.None;
-            Constant.Port = closedPort;
+            Constant.Port = StandIn.FreePort().ToString();
             using (ModalBoxes boxes = new ModalBoxes())
             {
                 Program.Click("wIFIModeToolStripMenuItem");
@@ -51,14 +50,6 @@ namespace CytaNo.Tests
                 System.Threading.Thread.Sleep(300);
                 Assert.Empty(boxes.Captions);
             }
-        }
-
-        static void TcpPortClosed(out string port)
-        {
-            System.Net.Sockets.TcpListener listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            listener.Start();
-            port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port.ToString();
-            listener.Stop();
         }
 
         [Fact]

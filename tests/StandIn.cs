@@ -52,7 +52,8 @@ namespace CytaNo.Tests
             }
         }
 
-        static int FreePort()
+        /// <summary>A port on 127.0.0.1 that nothing listens on (at the time of asking).</summary>
+        public static int FreePort()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
