@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -27,10 +28,10 @@ namespace CytaNo.Tests
                     // "BaseDirectory + file" paths expect: its files are linked where those paths lead.
                     string folder = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
                     foreach (string file in new[] { "wav", "SOUND", "help_HFC_COM.htm" })
-                    {
-                        if (!File.Exists(folder + file) && !Directory.Exists(folder + file))
-                            System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(folder, file) + "\" \"" + folder + file + "\"").WaitForExit();
-                    }
+                        Link(Path.Combine(folder, file), folder + file);
+                    // The thanks text and the WiFi dialog's files are read beside Application.StartupPath, here the test host's folder.
+                    foreach (string file in new[] { "MultiLanguage", "ss" })
+                        Link(Path.Combine(folder, file), Path.Combine(Application.StartupPath, file));
                     ManualResetEvent loaded = new ManualResetEvent(false);
                     Thread ui = new Thread(() =>
                     {
@@ -50,6 +51,37 @@ namespace CytaNo.Tests
                 }
                 return mainForm;
             }
+        }
+
+        static void Link(string target, string link)
+        {
+            if (!File.Exists(link) && !Directory.Exists(link))
+                System.Diagnostics.Process.Start("ln", "-s \"" + target + "\" \"" + link + "\"").WaitForExit();
+        }
+
+        /// <summary>
+        /// Opens a modal dialog on the UI thread with the step given and, while it is shown, hands it to the test;
+        /// the dialog is closed after the test's steps if they left it open.
+        /// </summary>
+        public static void Dialog<T>(Action open, Action<T> use) where T : Form
+        {
+            Exception failed = null;
+            Thread opener = new Thread(() => { try { open(); } catch (Exception e) { failed = e; } });
+            opener.Start();
+            T dialog = null;
+            try
+            {
+                ModalBoxes.WaitFor(() => (dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null || !opener.IsAlive);
+                if (dialog == null) throw new InvalidOperationException(typeof(T).Name + " was not shown", failed);
+                use(dialog);
+            }
+            finally
+            {
+                if (dialog != null && dialog.IsHandleCreated)
+                    dialog.Invoke(new Action(() => { if (dialog.Visible) dialog.Close(); }));
+                opener.Join();
+            }
+            if (failed != null) throw failed;
         }
 
         /// <summary>Runs the step on the window's UI thread and waits for it.</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -84,6 +85,43 @@ namespace CytaNo.Tests
             Assert.True(joystick.Checked);
             Program.Click("手柄控制ToolStripMenuItem");
             Assert.False(joystick.Checked);
+        }
+
+        [Fact]
+        public void Config_ShowsTheConfigValuesAndSavesAnEditedOne()
+        {
+            MainForm form = Program.MainForm;
+            string saved = ConfigTools.ReadConfig(Constant.CONFIG_EXESHELL);
+            try
+            {
+                Program.Dialog(() => Program.Click("ConfigToolStripMenuItem"), (Config config) => config.Invoke(new Action(() =>
+                {
+                    DataGridViewRow row = ((DataGridView)config.Controls["gridConfig"]).Rows.Cast<DataGridViewRow>()
+                        .Single(r => (string)r.Cells[0].Value == Constant.CONFIG_EXESHELL);
+                    Assert.Equal(saved, row.Cells[1].Value);
+                    row.Cells[1].Value = "/bin/true";
+                    ((Button)config.Controls["btnOK"]).PerformClick();
+                })));
+                Assert.Equal("/bin/true", ConfigTools.ReadConfig(Constant.CONFIG_EXESHELL));
+            }
+            finally
+            {
+                ConfigTools.SaveConfig(Constant.CONFIG_EXESHELL, saved);
+            }
+        }
+
+        [Fact]
+        public void Links_OpenTheirPagesThroughTheSystem()
+        {
+            MainForm form = Program.MainForm;
+            // There is no browser here, so Process.Start, reached by each link, says it cannot open the page.
+            foreach (string link in new[] { "linkLabelHome", "linkLabelTaobao", "linkLabelBBS", "linkLabelAPPStore" })
+            {
+                Exception opened = Record.Exception(() => Program.Raise(Program.Field<LinkLabel>(link), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null)));
+                Assert.IsType<System.ComponentModel.Win32Exception>(opened.GetBaseException());
+            }
+            Exception group = Record.Exception(() => Program.Run(() => Program.Field<ToolStripStatusLabel>("GroupINFO").PerformClick()));
+            Assert.IsType<System.ComponentModel.Win32Exception>(group.GetBaseException());
         }
 
         [Fact]
