@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using CytaNoCMDEngineV3;
 using MultilangXML;
@@ -14,6 +16,8 @@ namespace CytaNo.Tests
         public void LanguageMenu_SavesTheChoiceReloadsTheMessagesAndRestoresTheVersionTexts()
         {
             MainForm form = Program.MainForm;
+            Program.Raise(Program.Field<Button>("btnWIFIControl"), "OnClick", EventArgs.Empty);
+            WIFIControl wifi = Application.OpenForms.OfType<WIFIControl>().Single();
             try
             {
                 Program.Click("中文默认ToolStripMenuItem");
@@ -27,36 +31,31 @@ namespace CytaNo.Tests
                 Assert.Equal("Русский (русский язык)", MultiLanguage.ReadDefaultLanguage());
                 Assert.Equal("Подсказка", (string)Constant.MessageResource_Engine["Hint"]);
                 Assert.Equal(Constant.COMPANY_VERSION_EN, Program.Field<StatusStrip>("statusBar").Items[2].Text);
+                // Open windows are relabelled.
+                Assert.Equal("Скорость мотора", wifi.Controls.Find("groupBox4", true)[0].Text);
             }
             finally
             {
                 Program.Click("英文ToolStripMenuItem");
+                Program.Run(wifi.Close);
             }
             Assert.Equal("Hint", (string)Constant.MessageResource_Engine["Hint"]);
             Assert.True(File.Exists(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "MultiLanguage", "DefaultLanguage.xml")));
         }
     
         [Fact]
-        public void HelpAndTipDialogs_ShowTheirTextInTheCurrentLanguage()
+        public void HelpTipAboutAndThanksDialogs_ShowTheirText()
         {
             MainForm form = Program.MainForm;
-            foreach (string open in new[] { "帮助ToolStripMenuItem1", "btnFollowLine" })
-            {
-                string shown = null;
-                System.Threading.Thread reader = new System.Threading.Thread(() =>
-                {
-                    TextForm dialog = null;
-                    ModalBoxes.WaitFor(() => (dialog = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<TextForm>(Application.OpenForms), f => f.Visible && f.Name != "HelpForm" == open.StartsWith("btn"))) != null);
-                    // The text is set as the dialog loads.
-                    ModalBoxes.WaitFor(() => (shown = dialog.Controls["textContent"].Text) != "", 3000);
-                    dialog.Invoke(new System.Action(dialog.Close));
-                });
-                reader.Start();
-                if (open.StartsWith("btn")) Program.Raise(Program.Field<Button>(open), "OnClick", System.EventArgs.Empty);
-                else Program.Click(open);
-                reader.Join();
-                Assert.False(string.IsNullOrEmpty(shown), open);
-            }
+            // The text is set as the dialog loads.
+            Action<TextForm> hasText = dialog => Assert.True(ModalBoxes.WaitFor(() => dialog.Controls["textContent"].Text != "", 3000), dialog.Name);
+            Program.Dialog(() => Program.Click("帮助ToolStripMenuItem1"), (HelpForm help) => hasText(help));
+            Program.Dialog(() => Program.Raise(Program.Field<Button>("btnFollowLine"), "OnClick", EventArgs.Empty), (Tips_FollowLine tips) => hasText(tips));
+            Program.Dialog(() => Program.Click("关于ToolStripMenuItem"),
+                (AboutForm about) => Assert.True(ModalBoxes.WaitFor(() => about.Controls["textContent"].Text.StartsWith(Constant.ENGINE_VERSION), 3000)));
+            // The thanks window scrolls MultiLanguage/Acknowledgement beside the program.
+            Program.Dialog(() => Program.Click("特别感谢ToolStripMenuItem"), (Acknowledgement thanks) => Assert.True(ModalBoxes.WaitFor(() =>
+                ((ScrollingTextControl.ScrollingText)thanks.Controls.Find("scrollingText1", true)[0]).ScrollText.Contains("Thanks to everyone"), 3000)));
         }
     }
 }

@@ -64,7 +64,7 @@ namespace Routrek.SSHC
 
         /// <summary>
         /// Logs in with a password at the peer of the connected socket. SSH.NET opens its own connection to that
-        /// address; the socket handed in stays with the caller, who closes it.
+        /// address; the socket handed in stays the session's lifeline: when the caller closes it, the session ends.
         /// </summary>
         public static SSHConnection Connect(SSHConnectionParameter parameter, ISSHConnectionEventReceiver receiver, Socket socket)
         {
@@ -76,13 +76,34 @@ namespace Routrek.SSHC
             SshClient client = new SshClient(peer.Address.ToString(), peer.Port, parameter.UserName, parameter.Password);
             client.ErrorOccurred += (sender, e) => receiver.OnError(e.Exception);
             client.Connect();
+            Thread watcher = new Thread(() =>
+            {
+                while (true)
+                {
+                    try
+                    {
+                        int unused = socket.Available;
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                        client.Disconnect();
+                        return;
+                    }
+                    catch (SocketException)
+                    {
+                    }
+                    Thread.Sleep(200);
+                }
+            });
+            watcher.IsBackground = true;
+            watcher.Start();
             return new SSHConnection(client, receiver);
         }
 
         /// <summary>Opens an interactive shell; what it prints goes to the receiver from a reading thread.</summary>
         public SSHChannel OpenShell(ISSHChannelEventReceiver channelReceiver)
         {
-            ShellStream shell = client.CreateShellStream("vt100", 80, 24, 640, 480, 4096);
+            ShellStream shell = client.CreateShellStream("dumb", 80, 24, 640, 480, 4096);
             SSHChannel channel = new SSHChannel(shell);
             Thread readThread = new Thread(() =>
             {

@@ -36,6 +36,7 @@ namespace CytaNo
             this.tabControlPanel5 = new DevComponents.DotNetBar.TabControlPanel();
             this.tabItem10 = new DevComponents.DotNetBar.TabItem();
             this.btnPIP = new System.Windows.Forms.Button();
+            this.btnWIFIControl = new System.Windows.Forms.Button();
             this.tabControl2 = new DevComponents.DotNetBar.TabControl();
             this.tabControlPanel6 = new DevComponents.DotNetBar.TabControlPanel();
             this.tabItem11 = new DevComponents.DotNetBar.TabItem();
@@ -559,6 +560,16 @@ namespace CytaNo
             this.btnPIP.Text = "四窗口";
             this.btnPIP.UseVisualStyleBackColor = true;
             this.btnPIP.Click += new System.EventHandler(this.btnPIP_Click);
+            // 
+            // btnWIFIControl
+            // 
+            this.btnWIFIControl.Location = new System.Drawing.Point(548, 32);
+            this.btnWIFIControl.Name = "btnWIFIControl";
+            this.btnWIFIControl.Size = new System.Drawing.Size(100, 26);
+            this.btnWIFIControl.TabIndex = 3;
+            this.btnWIFIControl.Text = "WiFi设置";
+            this.btnWIFIControl.UseVisualStyleBackColor = true;
+            this.btnWIFIControl.Click += new System.EventHandler(this.btnWIFIControl_Click);
             // 
             // tabControl2
             // 

@@ -811,6 +811,7 @@ namespace CytaNo {
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1268, 830);
             this.Controls.Add(this.btnPIP);
+            this.Controls.Add(this.btnWIFIControl);
             this.Controls.Add(this.linkLabelAPPStore);
             this.Controls.Add(this.linkLabelBBS);
             this.Controls.Add(this.linkLabelTaobao);

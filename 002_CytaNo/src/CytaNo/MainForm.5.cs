@@ -402,6 +402,7 @@ namespace CytaNo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnWIFIControl_Click(object sender, EventArgs e)
         {
+            new WIFIControl().Show();
         }
 
         #region ButtonRadarEvent

@@ -313,6 +313,7 @@ namespace CytaNo
         private System.Windows.Forms.ToolStripMenuItem ControlModeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem wIFIModeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem BluetoothToolStripMenuItem;
+        private System.Windows.Forms.Button btnWIFIControl;
         private System.Windows.Forms.ToolStripMenuItem VideoEffectToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 标准ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 探测模式1ToolStripMenuItem;
