@@ -99,6 +99,13 @@ namespace CytaNo.Tests
                 Send("echo again");
                 Assert.Equal(new[] { "错误" }, boxes.Captions);
             }
+
+            // After a reconnect each answer is shown once.
+            Press("btnConnect");
+            Press("btnClearScreen");
+            Send("echo $((6*8))");
+            Assert.True(Shows("48"));
+            Assert.False(ModalBoxes.WaitFor(() => System.Text.RegularExpressions.Regex.Matches(Part<TextBox>("textBox1").Text, "\\b48\\b").Count > 1, 1000));
         }
 
         [Fact]

@@ -77,6 +77,8 @@ namespace CytaNo
                 //打开shell会话
                 SSHChannel pf = _conn.OpenShell(reader);
                 reader._pf = pf;
+                // 重新连接时先取消上次的订阅,否则每段输出会显示两次
+                reader.setSSHdata -= new SSH.Reader.SetSSHData(ShowSSHCallBackData);
                 reader.setSSHdata += new SSH.Reader.SetSSHData(ShowSSHCallBackData);
                 SSHConnectionInfo ci = _conn.ConnectionInfo;
                 // Waits one second after the shell opens before the send button is enabled, so the
