@@ -32,7 +32,7 @@ namespace CytaNo.Tests
                 Assert.Equal("Подсказка", (string)Constant.MessageResource_Engine["Hint"]);
                 Assert.Equal(Constant.COMPANY_VERSION_EN, Program.Field<StatusStrip>("statusBar").Items[2].Text);
                 // Open windows are relabelled.
-                Assert.Equal("Скорость мотора", wifi.Controls.Find("groupBox4", true)[0].Text);
+                Assert.Equal("Скорость мотора", Program.Read(() => wifi.Controls.Find("groupBox4", true)[0].Text));
             }
             finally
             {
@@ -48,14 +48,14 @@ namespace CytaNo.Tests
         {
             MainForm form = Program.MainForm;
             // The text is set as the dialog loads.
-            Action<TextForm> hasText = dialog => Assert.True(ModalBoxes.WaitFor(() => dialog.Controls["textContent"].Text != "", 3000), dialog.Name);
+            Action<TextForm> hasText = dialog => Assert.True(ModalBoxes.WaitFor(() => Program.Read(() => dialog.Controls["textContent"].Text) != "", 3000), dialog.Name);
             Program.Dialog(() => Program.Click("帮助ToolStripMenuItem1"), (HelpForm help) => hasText(help));
             Program.Dialog(() => Program.Raise(Program.Field<Button>("btnFollowLine"), "OnClick", EventArgs.Empty), (Tips_FollowLine tips) => hasText(tips));
             Program.Dialog(() => Program.Click("关于ToolStripMenuItem"),
-                (AboutForm about) => Assert.True(ModalBoxes.WaitFor(() => about.Controls["textContent"].Text.StartsWith(Constant.ENGINE_VERSION), 3000)));
+                (AboutForm about) => Assert.True(ModalBoxes.WaitFor(() => Program.Read(() => about.Controls["textContent"].Text).StartsWith(Constant.ENGINE_VERSION), 3000)));
             // The thanks window scrolls MultiLanguage/Acknowledgement beside the program.
             Program.Dialog(() => Program.Click("特别感谢ToolStripMenuItem"), (Acknowledgement thanks) => Assert.True(ModalBoxes.WaitFor(() =>
-                ((ScrollingTextControl.ScrollingText)thanks.Controls.Find("scrollingText1", true)[0]).ScrollText.Contains("Thanks to everyone"), 3000)));
+                Program.Read(() => ((ScrollingTextControl.ScrollingText)thanks.Controls.Find("scrollingText1", true)[0]).ScrollText).Contains("Thanks to everyone"), 3000)));
         }
     }
 }

@@ -90,6 +90,14 @@ namespace CytaNo.Tests
             MainForm.Invoke(step);
         }
 
+        /// <summary>Reads a value on the window's UI thread (Mono's controls are not safe to read from another).</summary>
+        public static T Read<T>(Func<T> read)
+        {
+            T value = default(T);
+            Run(() => value = read());
+            return value;
+        }
+
         public static T Field<T>(string name)
         {
             return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(MainForm);

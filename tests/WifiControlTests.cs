@@ -71,7 +71,7 @@ namespace CytaNo.Tests
 
         bool Shows(string output)
         {
-            return ModalBoxes.WaitFor(() => Part<TextBox>("textBox1").Text.Contains(output), 10000);
+            return ModalBoxes.WaitFor(() => Program.Read(() => Part<TextBox>("textBox1").Text).Contains(output), 10000);
         }
 
         public void Dispose()
@@ -88,9 +88,9 @@ namespace CytaNo.Tests
             Send("echo $((6*7))");
             Assert.True(Shows("42"));
             Press("btnClean");
-            Assert.Equal("", Part<TextBox>("txtCmd").Text);
+            Assert.Equal("", Program.Read(() => Part<TextBox>("txtCmd").Text));
             Press("btnClearScreen");
-            Assert.DoesNotContain("42", Part<TextBox>("textBox1").Text);
+            Assert.DoesNotContain("42", Program.Read(() => Part<TextBox>("textBox1").Text));
 
             Press("btnConnect");
             Assert.False(Part<Button>("btnSendCMD").Enabled);
@@ -105,7 +105,7 @@ namespace CytaNo.Tests
             Press("btnClearScreen");
             Send("echo $((6*8))");
             Assert.True(Shows("48"));
-            Assert.False(ModalBoxes.WaitFor(() => System.Text.RegularExpressions.Regex.Matches(Part<TextBox>("textBox1").Text, "\\b48\\b").Count > 1, 1000));
+            Assert.False(ModalBoxes.WaitFor(() => System.Text.RegularExpressions.Regex.Matches(Program.Read(() => Part<TextBox>("textBox1").Text), "\\b48\\b").Count > 1, 1000));
         }
 
         [Fact]

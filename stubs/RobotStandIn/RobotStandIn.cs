@@ -31,6 +31,7 @@ namespace RobotStandIn
             int licencePort = args.Length > 2 ? int.Parse(args[2]) : 8031;
             int refereePort = args.Length > 3 ? int.Parse(args[3]) : 8032;
             Serve(commandPort, Command);
+            new Thread(DrawFrames) { IsBackground = true }.Start();
             Serve(cameraPort, Camera);
             Serve(licencePort, Licence);
             Serve(refereePort, Referee);
@@ -128,13 +129,15 @@ namespace RobotStandIn
             Console.WriteLine("program disconnected");
         }
 
-        /// <summary>An MJPEG stream at about 10 frames a second: a ball crossing a grey field, and the frame number.</summary>
-        static void Camera(TcpClient client)
+        /// <summary>
+        /// The camera's newest frame. Frames are drawn on one thread that never ends: under Mono, text drawn on two
+        /// threads at once, or a thread that drew text ending, can crash the process.
+        /// </summary>
+        static volatile byte[] frameJpeg;
+
+        /// <summary>About 10 frames a second: a ball crossing a grey field, and the frame number.</summary>
+        static void DrawFrames()
         {
-            NetworkStream stream = client.GetStream();
-            new StreamReader(stream).ReadLine();
-            byte[] header = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Type: multipart/x-mixed-replace; boundary=frame\r\n\r\n");
-            stream.Write(header, 0, header.Length);
             using (Bitmap bitmap = new Bitmap(640, 480))
             using (Graphics g = Graphics.FromImage(bitmap))
             using (Font font = new Font(FontFamily.GenericSansSerif, 20))
@@ -144,18 +147,34 @@ namespace RobotStandIn
                     g.Clear(Color.DimGray);
                     g.FillEllipse(Brushes.Orange, 40 + (n * 12) % 520, 180, 80, 80);
                     g.DrawString("frame " + n, font, Brushes.White, 10, 10);
-                    byte[] jpeg;
                     using (MemoryStream memory = new MemoryStream())
                     {
                         bitmap.Save(memory, ImageFormat.Jpeg);
-                        jpeg = memory.ToArray();
+                        frameJpeg = memory.ToArray();
                     }
+                    Thread.Sleep(100);
+                }
+            }
+        }
+
+        /// <summary>An MJPEG stream of the camera's frames.</summary>
+        static void Camera(TcpClient client)
+        {
+            NetworkStream stream = client.GetStream();
+            new StreamReader(stream).ReadLine();
+            byte[] header = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Type: multipart/x-mixed-replace; boundary=frame\r\n\r\n");
+            stream.Write(header, 0, header.Length);
+            while (true)
+            {
+                byte[] jpeg = frameJpeg;
+                if (jpeg != null)
+                {
                     byte[] part = Encoding.ASCII.GetBytes("--frame\r\nContent-Type: image/jpeg\r\nContent-Length: " + jpeg.Length + "\r\n\r\n");
                     stream.Write(part, 0, part.Length);
                     stream.Write(jpeg, 0, jpeg.Length);
                     stream.Write(new byte[] { 13, 10 }, 0, 2);
-                    Thread.Sleep(100);
                 }
+                Thread.Sleep(100);
             }
         }
 
