@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.IO.Ports;
@@ -62,7 +61,7 @@ namespace CytaNo.Tests
             return peer.GetStream();
         }
 
-        static byte[] Read(Stream stream, int count)
+        internal static byte[] Read(Stream stream, int count)
         {
             byte[] buffer = new byte[count];
             for (int done = 0; done < count; )
@@ -155,17 +154,13 @@ namespace CytaNo.Tests
         [Fact]
         public void Serial_SendCMDWritesThePortMalformedHexSendsNothingAndReceivedBytesReachTheCallback()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "cytano-pty-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            string robotEnd = Path.Combine(dir, "robot"), programEnd = Path.Combine(dir, "program");
-            Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + programEnd + " pty,raw,echo=0,link=" + robotEnd) { UseShellExecute = false });
+            using (PtyPair pty = new PtyPair())
             try
             {
-                Assert.True(ModalBoxes.WaitFor(() => File.Exists(programEnd) && File.Exists(robotEnd)));
                 List<byte[]> frames = new List<byte[]>();
                 engine.Setcallbackvalue += value => { lock (frames) frames.Add((byte[])value.Clone()); };
-                using (SerialPort robot = new SerialPort(robotEnd, 9600) { ReadTimeout = 5000 })
-                using (Constant.BTCom = new SerialPort(programEnd, 9600))
+                using (SerialPort robot = new SerialPort(pty.RobotEnd, 9600) { ReadTimeout = 5000 })
+                using (Constant.BTCom = new SerialPort(pty.ProgramEnd, 9600))
                 {
                     robot.Open();
                     Constant.BTCom.Open();
@@ -188,7 +183,6 @@ namespace CytaNo.Tests
             }
             finally
             {
-                socat.Kill();
                 Constant.BTCom = null;
             }
         }

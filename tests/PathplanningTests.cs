@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using CytaNo.Pathplanning;
 using CytaNoCMDEngineV3;
@@ -12,11 +11,6 @@ namespace CytaNo.Tests
     public class PathplanningTests
     {
         readonly RobotPeer robot = RobotPeer.Shared;
-
-        static T Part<T>(PathplanningWindow window, string name)
-        {
-            return (T)typeof(PathplanningWindow).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
-        }
 
         static MouseEventArgs At(int x, int y)
         {
@@ -34,16 +28,16 @@ namespace CytaNo.Tests
             try
             {
                 // Sampling every move: up, right, straight back (a 180 degree turn), then the release point.
-                Program.Run(() => Part<ComboBox>(window, "comboBox1").SelectedIndex = 0);
-                PictureBox picture = Part<PictureBox>(window, "pictureBox1");
+                Program.Run(() => Program.Field<ComboBox>(window, "comboBox1").SelectedIndex = 0);
+                PictureBox picture = Program.Field<PictureBox>(window, "pictureBox1");
                 Program.Raise(picture, "OnMouseDown", At(100, 200));
                 foreach (MouseEventArgs move in new[] { At(100, 150), At(100, 100), At(150, 100), At(100, 100) })
                     Program.Raise(picture, "OnMouseMove", move);
                 Program.Raise(picture, "OnMouseUp", At(100, 100));
-                Assert.Equal("4", Part<Label>(window, "labcount").Text);
+                Assert.Equal("4", Program.Field<Label>(window, "labcount").Text);
 
                 robot.Clear();
-                Program.Raise(Part<Button>(window, "btn_StartPathPainning"), "OnClick", EventArgs.Empty);
+                Program.Raise(Program.Field<Button>(window, "btn_StartPathPainning"), "OnClick", EventArgs.Empty);
                 Assert.True(robot.Got("START_COMMAND_PLACEHOLDER"));
                 foreach (string segment in new[] { "FF A0 00 32 FF", "FF A0 5A 32 FF", "FF A1 B4 32 FF", "FF A0 B4 00 FF" })
                 {
@@ -54,9 +48,9 @@ namespace CytaNo.Tests
                 Assert.True(robot.Got("RESET_COMMAND_PLACEHOLDER"));
 
                 robot.Clear();
-                Program.Raise(Part<Button>(window, "btn_Reset"), "OnClick", EventArgs.Empty);
+                Program.Raise(Program.Field<Button>(window, "btn_Reset"), "OnClick", EventArgs.Empty);
                 Assert.True(robot.Got("RESET_COMMAND_PLACEHOLDER"));
-                Assert.Empty(Part<System.Collections.Generic.List<int>>(window, "AngleOffset"));
+                Assert.Empty(Program.Field<System.Collections.Generic.List<int>>(window, "AngleOffset"));
                 // One window at a time.
                 Assert.Same(window, PathplanningWindow.CreateInstance());
             }
@@ -65,7 +59,7 @@ namespace CytaNo.Tests
                 Program.Run(window.Close);
             }
             // Closing unsubscribes it from the robot's acknowledgements.
-            Assert.Null(typeof(MainForm).GetField("Setpathpainningcallbackvalue", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Program.MainForm));
+            Assert.Null(Program.Field<object>("Setpathpainningcallbackvalue"));
         }
     }
 }

@@ -100,7 +100,13 @@ namespace CytaNo.Tests
 
         public static T Field<T>(string name)
         {
-            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(MainForm);
+            return Field<T>(MainForm, name);
+        }
+
+        /// <summary>A field of one of the program's windows (its controls are private fields).</summary>
+        public static T Field<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
         /// <summary>Clicks one of the window's menu items on its UI thread.</summary>

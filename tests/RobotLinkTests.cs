@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
@@ -56,13 +55,9 @@ namespace CytaNo.Tests
         public void Bluetooth_OpensTheConfiguredPortAndCommandsGoOutOnIt_NoPortShowsTheWarning()
         {
             MainForm form = Program.MainForm;
-            string dir = Path.Combine(Path.GetTempPath(), "cytano-bt-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            string programEnd = Path.Combine(dir, "program"), robotEnd = Path.Combine(dir, "robot");
-            Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + programEnd + " pty,raw,echo=0,link=" + robotEnd) { UseShellExecute = false });
+            using (PtyPair pty = new PtyPair())
             try
             {
-                Assert.True(ModalBoxes.WaitFor(() => File.Exists(programEnd) && File.Exists(robotEnd)));
                 Constant.ControlType = (int)Constant.ControlMode.None;
                 Constant.BTCom = null;
                 Constant.BTComName = "";
@@ -72,8 +67,8 @@ namespace CytaNo.Tests
                     Assert.Equal(new[] { "Warning" }, boxes.Captions);
                 }
 
-                Constant.BTComName = programEnd;
-                using (SerialPort robotPort = new SerialPort(robotEnd, 9600) { ReadTimeout = 5000 })
+                Constant.BTComName = pty.ProgramEnd;
+                using (SerialPort robotPort = new SerialPort(pty.RobotEnd, 9600) { ReadTimeout = 5000 })
                 {
                     robotPort.Open();
                     // Unlinked, the meter's command only shows the "no link" box.
@@ -82,9 +77,7 @@ namespace CytaNo.Tests
                     Program.Click("BluetoothToolStripMenuItem");
                     Assert.Equal(1, Constant.ControlType);
                     Assert.Equal(9600, Constant.BTCom.BaudRate);
-                    byte[] speed = new byte[5];
-                    for (int done = 0; done < 5; ) done += robotPort.Read(speed, done, 5 - done);
-                    Assert.Equal(new byte[] { 0xFF, 0x02, 0x01, 0x64, 0xFF }, speed);
+                    Assert.Equal(new byte[] { 0xFF, 0x02, 0x01, 0x64, 0xFF }, EngineTests.Read(robotPort.BaseStream, 5));
                 }
             }
             finally
@@ -92,7 +85,6 @@ namespace CytaNo.Tests
                 if (Constant.BTCom != null) Constant.BTCom.Close();
                 Constant.BTCom = null;
                 Constant.ControlType = (int)Constant.ControlMode.None;
-                socat.Kill();
             }
         }
 

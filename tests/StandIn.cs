@@ -40,7 +40,8 @@ namespace CytaNo.Tests
             }
         }
 
-        static bool Listening(int port)
+        /// <summary>Whether something listens on the port on 127.0.0.1.</summary>
+        public static bool Listening(int port)
         {
             try
             {

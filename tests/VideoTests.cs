@@ -220,15 +220,8 @@ namespace CytaNo.Tests
             OpenVideo();
             string folder = Path.Combine(Application.StartupPath, "video");
             string[] before = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
-            System.Threading.Thread answer = new System.Threading.Thread(() =>
-            {
-                ModalBoxes.WaitFor(() => Application.OpenForms.OfType<FrameRateForm>().Any(f => f.Visible));
-                FrameRateForm dialog = Application.OpenForms.OfType<FrameRateForm>().First();
-                dialog.Invoke(new Action(() => dialog.DialogResult = DialogResult.OK));
-            });
-            answer.Start();
-            Program.Raise(Program.Field<Button>("btnVideoRecord"), "OnClick", EventArgs.Empty);
-            answer.Join();
+            Program.Dialog(() => Program.Raise(Program.Field<Button>("btnVideoRecord"), "OnClick", EventArgs.Empty),
+                (FrameRateForm dialog) => dialog.Invoke(new Action(() => dialog.DialogResult = DialogResult.OK)));
             System.Threading.Thread.Sleep(1500);
             using (ModalBoxes boxes = new ModalBoxes())
             {

@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
-using System.Reflection;
 using System.Windows.Forms;
 using CytaNo.Common;
 using CytaNoCMDEngineV3;
@@ -33,28 +31,16 @@ namespace CytaNo.Tests
                 board.BeginErrorReadLine();
                 AppDomain.CurrentDomain.DomainUnload += delegate { board.Kill(); };
                 AppDomain.CurrentDomain.ProcessExit += delegate { if (!board.HasExited) board.Kill(); };
-                ModalBoxes.WaitFor(() => board.HasExited || BoardListening(), 20000);
+                ModalBoxes.WaitFor(() => board.HasExited || StandIn.Listening(22), 20000);
             }
             Assert.Equal("127.0.0.1", Constant.ControlIp);
             Program.Raise(Program.Field<Button>("btnWIFIControl"), "OnClick", EventArgs.Empty);
             dialog = Application.OpenForms.OfType<WIFIControl>().Single(f => f.Visible);
         }
 
-        static bool BoardListening()
-        {
-            try
-            {
-                using (new TcpClient("127.0.0.1", 22)) return true;
-            }
-            catch (SocketException)
-            {
-                return false;
-            }
-        }
-
         T Part<T>(string name)
         {
-            return (T)typeof(WIFIControl).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+            return Program.Field<T>(dialog, name);
         }
 
         void Press(string button)
