@@ -780,7 +780,8 @@ namespace CytaNoCMDEngineV3
             {
                 // The path is the plain string concatenation of RootPath and FileName, so RootPath
                 // must end with a separator. Image format follows Bitmap.Save's default, not the
-                // extension.
+                // extension. The folder is created if it is missing.
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(RootPath + FileName));
                 snapshot.Save(RootPath + FileName);
                 MessageBox.Show(Constant.MessageResource_Engine["T36"] + RootPath + FileName, (string)Constant.MessageResource_Engine["T20"], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

@@ -364,9 +364,7 @@ namespace CytaNo
         {
             // The photo is taken from camera window 1's last frame and saved under
             // Constant.ImagePath with a newly generated file name.
-            string pictureFile = UtilMethod.CreatePictureFile();
-            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Constant.ImagePath + pictureFile));
-            RobotEngine.TakePhoto(cameraWindow1.Camera.LastFrame, Constant.ImagePath, pictureFile);
+            RobotEngine.TakePhoto(cameraWindow1.Camera.LastFrame, Constant.ImagePath, UtilMethod.CreatePictureFile());
         }
 
         #endregion
