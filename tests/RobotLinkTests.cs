@@ -250,10 +250,20 @@ namespace CytaNo.Tests
                 Assert.Equal(32, Program.Field<LBSoft.IndustrialCtrls.Meters.LBDigitalMeter>("lbRadarMeterDistance").Value);
                 Assert.NotSame(radar, Program.Field<PictureBox>("RadarPanel").Image);
 
-                Program.Run(() => Program.Field<TextBox>("Config_mileage_coefficient").Text = "1000");
-                robot.Send(0xFF, 0x71, 0x01, 0x2C, 0xFF);
-                Assert.True(ModalBoxes.WaitFor(() => Program.Field<Label>("label137").Text == "300"));
-                Assert.Equal("0.300", Program.Field<Label>("label135").Text);
+                // Odometer: an empty coefficient box counts as 0 (no box); the part after the point is in
+                // thousandths of the coefficient.
+                using (ModalBoxes boxes = new ModalBoxes())
+                {
+                    Program.Run(() => Program.Field<TextBox>("Config_mileage_coefficient").Text = "");
+                    Constant.MileageCoefficient = -1;
+                    robot.Send(0xFF, 0x71, 0x09, 0x29, 0xFF);
+                    Assert.True(ModalBoxes.WaitFor(() => Constant.MileageCoefficient == 0));
+                    Program.Run(() => Program.Field<TextBox>("Config_mileage_coefficient").Text = "1500");
+                    robot.Send(0xFF, 0x71, 0x09, 0x29, 0xFF);
+                    Assert.True(ModalBoxes.WaitFor(() => Program.Field<Label>("label137").Text == "2345"));
+                    Assert.Equal("1.563", Program.Field<Label>("label135").Text);
+                    Assert.Empty(boxes.Captions);
+                }
 
                 robot.Send(0xFF, 0x01, 0x7B, 0x01, 0xFF);
                 Assert.True(ModalBoxes.WaitFor(() => Program.Field<Label>("labelVoltage").Text == "12.3v"));

@@ -221,10 +221,7 @@ namespace CytaNo
                             if (true)
                             {
                                 txtMileageCoefficient.Text = Config_mileage_coefficient.Text;
-                                // Convert.ToInt32 throws on empty or non-numeric text. The
-                                // empty-string guard a few lines below comes too late to prevent
-                                // that.
-                                CytaNoCMDEngineV3.Constant.MileageCoefficient = Convert.ToInt32(Config_mileage_coefficient.Text);
+                                CytaNoCMDEngineV3.Constant.MileageCoefficient = Convert.ToInt32((Config_mileage_coefficient.Text == "" ? "0" : Config_mileage_coefficient.Text));
                             }
 
 
@@ -238,11 +235,10 @@ namespace CytaNo
                                 if (val != 0)
                                 {
                                     int dis = Miles / val;
-                                    // Worked example: val=1000 and Miles=2345 give dis=2 and a
-                                    // fraction of (2345-2000)/(1000/1000)=345, so "2.345" is
-                                    // shown. When val is between 1 and 999, val/1000 is 0 and the
-                                    // division throws. The outer catch reports that case.
-                                    label135.Text = dis.ToString() + '.' + String.Format("{0:D3}", (Miles - dis * val) / (val / 1000));
+                                    // The part after the point is the remainder in thousandths of
+                                    // val. Worked example: val=1000 and Miles=2345 give dis=2 and a
+                                    // fraction of (2345-2000)*1000/1000=345, so "2.345" is shown.
+                                    label135.Text = dis.ToString() + '.' + String.Format("{0:D3}", (Miles - dis * val) * 1000 / val);
                                     label137.Text = Miles.ToString();
                                     //行驶标定计算
                                     if (MoveDis==false)
