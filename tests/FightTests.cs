@@ -58,7 +58,7 @@ namespace CytaNo.Tests
                 robot.Clear();
                 Program.Run(() => Program.Field<VerticalProgressBar.VerticalProgressBar>("ProgressBar1").Value = 4);
                 toFighter.WriteLine("FF 43 00 00 FF");
-                Assert.True(robot.Got("FF 43 00 00 FF"));
+                Assert.True(robot.Got(RobotFightingConstant.FIGHTING_INITDATA));
                 Assert.True(ModalBoxes.WaitFor(() => Program.Field<VerticalProgressBar.VerticalProgressBar>("ProgressBar1").Value == 10));
 
                 using (ModalBoxes boxes = new ModalBoxes())
@@ -141,7 +141,7 @@ namespace CytaNo.Tests
             robot.Clear();
             Program.Click("原地复活ToolStripMenuItem1");
             Assert.True(RobotFightingConstant.FIGHTING_MODE);
-            Assert.True(robot.Got("FF 43 00 00 FF"));
+            Assert.True(robot.Got(RobotFightingConstant.FIGHTING_INITDATA));
             Program.Click("自杀ToolStripMenuItem");
             Assert.False(RobotFightingConstant.FIGHTING_MODE);
             Assert.Equal(0, Constant.SignalType);

@@ -89,7 +89,7 @@ namespace CytaNo
                 }));
 
                 // Sending the init command back answers the init message from the other side.
-                RobotEngine.SendCMD(RobotEngine.CreateData(RobotFightingConstant.FIGHTING_INITDATA_CMD, 0, 0));
+                RobotEngine.SendCMD(RobotFightingConstant.FIGHTING_INITDATA);
 
             }
         }

@@ -673,7 +673,7 @@ namespace CytaNo
 
             this.cameraWindow1.ContextMenuStrip = null;
             //发送对战模式信号
-            if (!RobotEngine.SendCMD(RobotEngine.CreateData(RobotFightingConstant.FIGHTING_INITDATA_CMD, 0, 0)))
+            if (!RobotEngine.SendCMD(RobotFightingConstant.FIGHTING_INITDATA))
             {
                 // If the fighting-mode start signal cannot be sent, the fighting state is undone,
                 // so the UI never shows fighting mode without the car knowing.
