@@ -34,7 +34,7 @@ namespace CytaNo
         private bool MoveDis = false;
 
         /// <summary>
-        /// 雷达数据包的第3、4字节:2为角度表,4为距离表
+        /// 雷达数据包:2为角度表(取第2字节,角度),4为距离表(取第1字节,距离)
         /// </summary>
         private void SetE4UIPart(int part, int value)
         {
