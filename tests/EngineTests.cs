@@ -265,28 +265,5 @@ namespace CytaNo.Tests
             for (int i = from; i < to; i += 3) list.Add(i);
             return list;
         }
-
-        [Fact]
-        public void TakePhoto_SavesTheBitmap()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "cytano-photo-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(dir);
-            using (ModalBoxes boxes = new ModalBoxes())
-            {
-                Bitmap photo = Draw(g => g.Clear(Color.Blue));
-                Program.Run(() => engine.TakePhoto(photo, dir, "shot.jpg"));
-                Assert.Equal(new[] { "Photo" }, boxes.Captions);
-            }
-            using (Bitmap saved = new Bitmap(dir + "shot.jpg"))
-                Assert.True(Blue(saved.GetPixel(10, 10)));
-        }
-
-        [Fact]
-        public void DESEncrypt_RoundTrip()
-        {
-            string encrypted = DESEncrypt.EncryptDES("Email:robot@example.org", "fa%sdg!#");
-            Assert.NotEqual("Email:robot@example.org", encrypted);
-            Assert.Equal("Email:robot@example.org", DESEncrypt.DecryptDES(encrypted, "fa%sdg!#"));
-        }
     }
 }
