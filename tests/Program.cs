@@ -77,8 +77,9 @@ namespace CytaNo.Tests
             }
             finally
             {
-                if (dialog != null && dialog.IsHandleCreated)
-                    dialog.Invoke(new Action(() => { if (dialog.Visible) dialog.Close(); }));
+                // Checked and closed on the UI thread that runs every dialog, so it cannot close itself in between.
+                if (dialog != null)
+                    Run(() => { if (dialog.Visible) dialog.Close(); });
                 opener.Join();
             }
             if (failed != null) throw failed;
