@@ -108,6 +108,13 @@ namespace CytaNo.Tests
             Assert.Equal(new byte[] { 0xFF, 0x02, 0x01, 0x05, 0xFF }, Read(stream, 5));
             Assert.True(engine.SendCMD(engine.CreateData(0x01, 0x03, 0x5A)));
             Assert.Equal(new byte[] { 0xFF, 0x01, 0x03, 0x5A, 0xFF }, Read(stream, 5));
+            // Malformed hex shows only the "malformed" box and answers false; nothing fails to send.
+            using (ModalBoxes boxes = new ModalBoxes())
+            {
+                Program.Run(() => Assert.False(engine.SendCMD("FF0")));
+                Thread.Sleep(300);
+                Assert.Equal(new[] { "Hint" }, boxes.Captions);
+            }
         }
 
         [Fact]
@@ -138,6 +145,10 @@ namespace CytaNo.Tests
                 Application.DoEvents();
                 engine.InitHeartPackage();
                 Assert.Equal(new byte[] { 0xFF, 0x01, 0x00, 0x20, 0xFF }, Read(stream, 5));
+                // Over a Bluetooth port that is closed, a heartbeat throws nothing on its thread.
+                Constant.BTCom = new SerialPort();
+                Constant.ControlType = (int)Constant.ControlMode.BlueToothMode;
+                engine.SendHeartCMD();
 
                 engine.StopHeartPackage();
                 Program.Run(form.Close);
@@ -148,6 +159,7 @@ namespace CytaNo.Tests
             finally
             {
                 Constant.ENGINE_VERSION = version;
+                Constant.BTCom = null;
             }
         }
 
@@ -168,17 +180,21 @@ namespace CytaNo.Tests
 
                     using (ModalBoxes boxes = new ModalBoxes())
                     {
-                        Program.Run(() => engine.SendCMD("FF0"));
+                        Program.Run(() => Assert.False(engine.SendCMD("FF0")));
                         Assert.Equal(new[] { "Hint" }, boxes.Captions);
                     }
                     Assert.True(engine.SendCMD("FF 02 01 05 FF"));
                     Assert.Equal(new byte[] { 0xFF, 0x02, 0x01, 0x05, 0xFF }, Read(robot.BaseStream, 5));
 
                     // Mono's SerialPort never raises DataReceived: the handler is called as the port would.
-                    robot.Write(new byte[] { 0xFF, 0x42, 0x00, 0x0A, 0xFF }, 0, 5);
-                    Assert.True(ModalBoxes.WaitFor(() => Constant.BTCom.BytesToRead == 5));
+                    // Two frames at once, then a frame split over two reads.
+                    robot.Write(new byte[] { 0xFF, 0x42, 0x00, 0x0A, 0xFF, 0xFF, 0x43, 0x01, 0x02, 0xFF, 0xFF, 0x11 }, 0, 12);
+                    Assert.True(ModalBoxes.WaitFor(() => Constant.BTCom.BytesToRead == 12));
                     engine.comm_DataReceived(Constant.BTCom, null);
-                    Assert.Equal(new[] { new byte[] { 0x42, 0x00, 0x0A } }, frames);
+                    robot.Write(new byte[] { 0x22, 0x00, 0xFF }, 0, 3);
+                    Assert.True(ModalBoxes.WaitFor(() => Constant.BTCom.BytesToRead == 3));
+                    engine.comm_DataReceived(Constant.BTCom, null);
+                    Assert.Equal(new[] { new byte[] { 0x42, 0x00, 0x0A }, new byte[] { 0x43, 0x01, 0x02 }, new byte[] { 0x11, 0x22, 0x00 } }, frames);
                 }
             }
             finally
@@ -255,6 +271,9 @@ namespace CytaNo.Tests
             Assert.True(Drawn(scale, 20, 240, Green) && Drawn(scale, 320, 450, Green));
             Bitmap warning = Draw(g => engine.DrawWarning(g, 640, 480, 20));
             Assert.True(Enumerable(320, 400).Exists(x => Drawn(warning, x, 250, Red)));
+            // The warning is the language's text ("Warning"), not its key.
+            Bitmap text = Draw(g => g.DrawString("Warning", new Font("ControlFrom1", 20), Brushes.Red, new PointF(320, 240)));
+            Assert.True(Enumerable(320, 480).TrueForAll(x => warning.GetPixel(x, 255) == text.GetPixel(x, 255)));
             Assert.True(Drawn(Draw(g => engine.DrawDirectForward(g, 640, 480)), 320, 380, Green));
             Assert.True(Drawn(Draw(g => engine.DrawDirectBackward(g, 640, 480)), 320, 455, Green));
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -53,6 +54,9 @@ namespace CytaNoCMDEngineV3
         NetworkStream ns;
 
         byte[] read_serial = new byte[1];
+
+        //串口已收到、尚未组成整帧的字节
+        List<byte> serialBuffer = new List<byte>();
 
         #endregion
         /// <summary>
@@ -112,9 +116,9 @@ namespace CytaNoCMDEngineV3
         /// </summary>
         private bool TCPconect(String IP, string port)
         {
+            TcpClient tcpclient = new TcpClient();
             try
             {
-                TcpClient tcpclient = new TcpClient();
                 connectDone.Reset();
                 tcpclient.BeginConnect(IP, Int32.Parse(port),new AsyncCallback(ConnectCallBack), tcpclient);
                 // On timeout the client is closed and false is returned. Any later callback still
@@ -129,6 +133,7 @@ namespace CytaNoCMDEngineV3
                     }
                     else
                     {
+                        tcpclient.Close();
                         MessageBox.Show((string)Constant.MessageResource_Engine["T42"], (string)Constant.MessageResource_Engine["T26"], MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
@@ -142,6 +147,7 @@ namespace CytaNoCMDEngineV3
             }
             catch (Exception)
             {
+                tcpclient.Close();
                 return false;
             }
         }
@@ -326,12 +332,13 @@ namespace CytaNoCMDEngineV3
                     // TCP sends run on a fresh thread per call and return true before the write
                     // happens. Two quick calls can therefore reach the stream in either order, and
                     // a write failure is never reflected in the return value.
+                    // CommandBytes returns null on malformed hex after showing a box: nothing is
+                    // sent and false is returned.
+                    byte[] CMD_SEND = CommandBytes(CMD_Custom.ToString());
+                    if (CMD_SEND == null)
+                        return false;
                     Thread thr = new Thread(delegate()
                     {
-                        // CommandBytes returns null on malformed hex after showing a box.
-                        // ns.Write then throws on null, and that failure is reported through
-                        // BeginSendMessage's catch.
-                        byte[] CMD_SEND = CommandBytes(CMD_Custom.ToString());
                         BeginSendMessage(CMD_SEND);
                     });
                     thr.Start();
@@ -340,9 +347,10 @@ namespace CytaNoCMDEngineV3
                 else if (Constant.ControlType == 1)
                 {
                     // The serial path writes on the calling thread, unlike the TCP path. A
-                    // malformed string gives null here and nothing is written.
-                    SendDataInComm(Constant.BTCom, CommandBytes(CMD_Custom));
-                    return true;
+                    // malformed string gives null here, nothing is written and false is returned.
+                    byte[] CMD_SEND = CommandBytes(CMD_Custom);
+                    SendDataInComm(Constant.BTCom, CMD_SEND);
+                    return CMD_SEND != null;
                 }
                 else
                 {
@@ -420,7 +428,16 @@ namespace CytaNoCMDEngineV3
                 }
                 else if (Constant.ControlType == 1)
                 {
-                    SendDataInComm(Constant.BTCom, byteData);
+                    // This runs on the heartbeat thread: a port that is closed or unplugged must
+                    // not end the process. The heartbeat is skipped and the next one goes out
+                    // once the port is open again.
+                    try
+                    {
+                        SendDataInComm(Constant.BTCom, byteData);
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
             }
         }
@@ -559,13 +576,13 @@ namespace CytaNoCMDEngineV3
             Pen _pen = new Pen(Color.Red);
             _pen.Width = PenWidth;
             g.SmoothingMode = SmoothingMode.AntiAlias;
-            // The choice of mark follows Constant.SignalType, not the signalType parameter. A
-            // value of 0 draws nothing, 1 draws a cross and any other value draws a 20 px circle.
-            if (Constant.SignalType == 0)
+            // The choice of mark follows the signalType parameter. A value of 0 draws nothing, 1
+            // draws a cross and any other value draws a 20 px circle.
+            if (signalType == 0)
             {
 
             }
-            else if (Constant.SignalType == 1)
+            else if (signalType == 1)
             {
 
                 // The crosshair arms are 15 px each side of the centre (x/2, y/2). With x=640 and
@@ -578,6 +595,7 @@ namespace CytaNoCMDEngineV3
                 Rectangle _Rect = new Rectangle(x / 2 - 10, y / 2 - 10, 20, 20);
                 g.DrawEllipse(_pen, _Rect);
             }
+            _pen.Dispose();
 
 
 
@@ -602,6 +620,7 @@ namespace CytaNoCMDEngineV3
             g.DrawLine(_pen, x / 3, 2 * y / 3, 2 * x / 3, 2 * y / 3);
             g.DrawLine(_pen, x / 4, 3 * y / 4, 3 * x / 4, 3 * y / 4);
             g.DrawLine(_pen, x / 8, 7 * y / 8, 7 * x / 8, 7 * y / 8);
+            _pen.Dispose();
         }
         /// <summary>
         /// 显示分享红色警告标识
@@ -614,7 +633,7 @@ namespace CytaNoCMDEngineV3
         {
             Font drawFont = new Font("ControlFrom1", PenWidth);
             SolidBrush drawBrush = new SolidBrush(Color.Red);
-            g.DrawString("T35", drawFont, drawBrush, new PointF(x / 2, y / 2));
+            g.DrawString((string)Constant.MessageResource_Engine["T35"], drawFont, drawBrush, new PointF(x / 2, y / 2));
             drawBrush.Dispose();
             drawFont.Dispose();
         }
@@ -635,6 +654,7 @@ namespace CytaNoCMDEngineV3
             _pen.Width = PenWidth;
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.DrawRectangle(_pen, _Rect);
+            _pen.Dispose();
         }
         /// <summary>
         /// 显示刻度条
@@ -673,6 +693,7 @@ namespace CytaNoCMDEngineV3
             g.DrawLine(_pen, new Point(2 * x / 3, y - 30), new Point(2 * x / 3, y - 45));
             g.DrawLine(_pen, new Point(x / 5, y - 30), new Point(x / 5, y - 45));
             g.DrawLine(_pen, new Point(4 * x / 5, y - 30), new Point(4 * x / 5, y - 45));
+            _pen.Dispose();
         }
         /// <summary>
         /// 显示下前方向引导
@@ -719,6 +740,7 @@ namespace CytaNoCMDEngineV3
             g.DrawLines(_pen, new Point[] {_x10,_x8 });
             g.DrawLines(_pen, new Point[] {_x8, _x12});
             g.DrawLines(_pen, new Point[] { _x12,_x10});
+            _pen.Dispose();
         }
         /// <summary>
         /// 显示下后方向引导
@@ -769,6 +791,7 @@ namespace CytaNoCMDEngineV3
             g.DrawLines(_pen, new Point[] {_x10, _x8});
             g.DrawLines(_pen, new Point[] { _x8, _x12});
             g.DrawLines(_pen, new Point[] { _x12, _x10});
+            _pen.Dispose();
         }
         /// <summary>
         /// 拍照
@@ -823,9 +846,8 @@ namespace CytaNoCMDEngineV3
         /// </summary>
         private bool isIP(string IP)   //用正则表达式判断是否是IP
         {
-            // The dots are unescaped, so any character is accepted between the octets, and
-            // "1a2b3c4" passes as an IP. Each octet is limited to 0 to 255.
-            Regex ex=new Regex(@"^(25[0-5]|2[0-4]\d|[0-1]?\d?\d).(25[0-5]|2[0-4]\d|[0-1]?\d?\d).(25[0-5]|2[0-4]\d|[0-1]?\d?\d).(25[0-5]|2[0-4]\d|[0-1]?\d?\d)$");
+            // Four octets separated by dots, each limited to 0 to 255.
+            Regex ex=new Regex(@"^(25[0-5]|2[0-4]\d|[0-1]?\d?\d)\.(25[0-5]|2[0-4]\d|[0-1]?\d?\d)\.(25[0-5]|2[0-4]\d|[0-1]?\d?\d)\.(25[0-5]|2[0-4]\d|[0-1]?\d?\d)$");
             if (ex.IsMatch(IP))
             {
                     return true;
@@ -894,21 +916,27 @@ namespace CytaNoCMDEngineV3
             byte[] buf = new byte[n];
             //从串口接收缓冲区中读取数据
             Constant.BTCom.Read(buf, 0, n);
-            // Only bytes 1 to 3 of whatever the port holds are forwarded; byte 0 and anything past
-            // index 3 are ignored. If three or fewer bytes are available, the callback still fires
-            // with three zero bytes. A frame split across two events is not reassembled.
-            byte[] recdata = new byte[3];
-            if (buf.Length > 3)
+            // Frames are 0xFF, three data bytes, 0xFF, as on TCP. Every whole frame in the buffer
+            // is forwarded; bytes before a header are dropped, and a frame split across two
+            // events is kept until its rest arrives.
+            serialBuffer.AddRange(buf);
+            while (serialBuffer.Count >= 5)
             {
-                recdata[0] = buf[1];
-                recdata[1] = buf[2];
-                recdata[2] = buf[3];
-            }
-           
+                if (serialBuffer[0] != 0xFF || serialBuffer[4] != 0xFF)
+                {
+                    serialBuffer.RemoveAt(0);
+                    continue;
+                }
+                byte[] recdata = new byte[3];
+                recdata[0] = serialBuffer[1];
+                recdata[1] = serialBuffer[2];
+                recdata[2] = serialBuffer[3];
+                serialBuffer.RemoveRange(0, 5);
 
-            if (Setcallbackvalue != null)
-            {
-                Setcallbackvalue(recdata);
+                if (Setcallbackvalue != null)
+                {
+                    Setcallbackvalue(recdata);
+                }
             }
         }
     }
