@@ -57,6 +57,8 @@ namespace CytaNo.Tests
 
                 robot.Clear();
                 Program.Run(() => Program.Field<VerticalProgressBar.VerticalProgressBar>("ProgressBar1").Value = 4);
+                // A message too short to hold a command is dropped; the next one is still taken.
+                toFighter.WriteLine("FF");
                 toFighter.WriteLine("FF 43 00 00 FF");
                 Assert.True(robot.Got(RobotFightingConstant.FIGHTING_INITDATA));
                 Assert.True(ModalBoxes.WaitFor(() => Program.Field<VerticalProgressBar.VerticalProgressBar>("ProgressBar1").Value == 10));

@@ -44,7 +44,9 @@ namespace CytaNo.Tests
                     robot.Send(0xFF, 0xA8, 0x00, 0x00, 0xFF);
                     Assert.True(robot.Got(segment), segment);
                 }
-                // After the last segment, unless Repeat is ticked, the robot is reset.
+                // Once the last segment is run (acknowledged), unless Repeat is ticked, the robot is reset.
+                Assert.False(robot.Got("RESET_COMMAND_PLACEHOLDER"));
+                robot.Send(0xFF, 0xA8, 0x00, 0x00, 0xFF);
                 Assert.True(robot.Got("RESET_COMMAND_PLACEHOLDER"));
 
                 robot.Clear();

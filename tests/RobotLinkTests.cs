@@ -67,6 +67,14 @@ namespace CytaNo.Tests
                     Assert.Equal(new[] { "Warning" }, boxes.Captions);
                 }
 
+                // A port that fails to open is set up again, under the configured name, on the next try.
+                Constant.BTComName = pty.ProgramEnd + ".missing";
+                using (ModalBoxes boxes = new ModalBoxes())
+                {
+                    Program.Click("BluetoothToolStripMenuItem");
+                    Assert.Equal(new[] { "Error" }, boxes.Captions);
+                }
+
                 Constant.BTComName = pty.ProgramEnd;
                 using (SerialPort robotPort = new SerialPort(pty.RobotEnd, 9600) { ReadTimeout = 5000 })
                 {
@@ -77,6 +85,7 @@ namespace CytaNo.Tests
                     Program.Click("BluetoothToolStripMenuItem");
                     Assert.Equal(1, Constant.ControlType);
                     Assert.Equal(9600, Constant.BTCom.BaudRate);
+                    Assert.Equal(pty.ProgramEnd, Constant.BTCom.PortName);
                     Assert.Equal(new byte[] { 0xFF, 0x02, 0x01, 0x64, 0xFF }, EngineTests.Read(robotPort.BaseStream, 5));
                 }
             }
@@ -209,7 +218,7 @@ namespace CytaNo.Tests
                 // Text that is no number is neither applied nor saved.
                 Program.Run(() => angle1.Text = "4x");
                 Assert.Equal("42", ConfigTools.ReadConfig(Constant.CONFIG_ANGLE1_COMPENSATE));
-                // At start GearsInit reads the saved value back (into a box that holds a number).
+                // At start GearsInit reads the saved value back.
                 Program.Run(() => angle1.Text = "42");
                 ConfigTools.SaveConfig(Constant.CONFIG_ANGLE1_COMPENSATE, "33");
                 Program.Call("GearsInit");

@@ -54,6 +54,19 @@ namespace CytaNo.Tests
                 }
                 Assert.False(File.Exists(Constant.UpdateVersionFile));
 
+                // Regional settings with a decimal comma read the versions alike: 2.10 is older than 2.3.
+                served = "[Update]\r\nVersionNo=2.10\r\n";
+                using (ModalBoxes boxes = new ModalBoxes())
+                {
+                    // The culture holds for the step it is set in (it flows with the execution context).
+                    Program.Run(() =>
+                    {
+                        Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                        Program.Field<ToolStripMenuItem>("在线升级ToolStripMenuItem").PerformClick();
+                    });
+                    Assert.Equal(new[] { "提示" }, boxes.Captions);
+                }
+
                 // A newer version starts the updater, which is a separate program not shipped here.
                 served = "[Update]\r\nVersionNo=2.4\r\n";
                 Exception started = Record.Exception(() => Program.Click("在线升级ToolStripMenuItem"));

@@ -138,6 +138,12 @@ namespace CytaNo.Tests
                 }, 3000);
                 Assert.True(marked == (mode != "标准"), mode);
             }
+            // Opened with a mode chosen, camera 1 alone takes the detector (one detector follows one stream).
+            Program.Raise(OpenButton, "OnClick", EventArgs.Empty);
+            Program.Click("探测模式1ToolStripMenuItem");
+            OpenVideo();
+            Program.Click("标准ToolStripMenuItem");
+            Assert.All(Enumerable.Range(2, 3), n => Assert.Null(Window(n).Camera.MotionDetector));
         }
 
         [Fact]

@@ -157,6 +157,9 @@ namespace CytaNo.Tests
                     Assert.Single(boxes.Captions);
                 }
                 Assert.Equal(File.ReadAllText(Path.Combine(Application.StartupPath, "ss", "9600.ini")), File.ReadAllText(uploaded));
+                // From a Windows folder too, the file goes into the board's root folder.
+                Assert.Equal(uploaded, typeof(WIFIControl).GetMethod("handleDir", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(dialog, new object[] { @"C:\CytaNo" + uploaded, "/" }));
             }
             finally
             {

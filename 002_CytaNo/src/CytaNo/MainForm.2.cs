@@ -64,10 +64,10 @@ namespace CytaNo
         private void robotFighting_DropBlood(string bloodData)
         {
             // Element 1 is read below as the command byte, so the decoded data needs at least two
-            // bytes; a null result means the hex could not be decoded and the message is dropped.
+            // bytes; a null result (hex that could not be decoded) or a shorter one is dropped.
             byte[] data = RobotEngine.HexStringToByteArrayWithoutNotify(bloodData);
 
-            if (data == null)
+            if (data == null || data.Length < 2)
                 return;
 
             //如果是自己hp=0，效应机器人死亡

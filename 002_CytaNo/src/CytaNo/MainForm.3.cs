@@ -79,13 +79,13 @@ namespace CytaNo
             Gear16.Value = int.Parse(ConfigTools.ReadConfig(Constant.CONFIG_GEAR16_DEFAULT));
 
             //计算舵机补偿值
-            if (UtilMethod.IsNumber(tbAngle1Compensate.Text))
+            if (UtilMethod.IsNumber(ConfigTools.ReadConfig(Constant.CONFIG_ANGLE1_COMPENSATE)))
             {
                 tbAngle1Compensate.Text = ConfigTools.ReadConfig(Constant.CONFIG_ANGLE1_COMPENSATE);
                 Constant.Angle1Compensate = int.Parse(tbAngle1Compensate.Text);
             }
 
-            if (UtilMethod.IsNumber(tbAngle2Compensate.Text))
+            if (UtilMethod.IsNumber(ConfigTools.ReadConfig(Constant.CONFIG_ANGLE2_COMPENSATE)))
             {
                 tbAngle2Compensate.Text = ConfigTools.ReadConfig(Constant.CONFIG_ANGLE2_COMPENSATE);
                 Constant.Angle2Compensate = int.Parse(tbAngle2Compensate.Text);
@@ -606,10 +606,9 @@ namespace CytaNo
             }
             catch (Exception ee)
             {
-                // A failed open replaces the port with a new SerialPort that has no name, baud
-                // rate or handler set. Because it is no longer null, the setup branch is skipped
-                // on the next try.
-                Constant.BTCom = new SerialPort();
+                // A failed open drops the port, so the next try sets up a new one with the
+                // configured name, baud rate and handler.
+                Constant.BTCom = null;
                 MessageBox.Show((string)MessageResource["UnopenErrorPrompt"] + ee.Message, (string)MessageResource["Error"], MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }

@@ -315,8 +315,9 @@ namespace CytaNo
                 detector.MotionLevelCalculation = true;    // enable motion level statistic calculation
             }
 
-            // Every window is given the same detector instance that the menu last created.
-            Camera camera = new Camera(source, detector);
+            // Only the first window is given the detector the menu last created (as
+            // SetMotionDetector does): one detector keeps the state of one stream.
+            Camera camera = new Camera(source, mCameraWindow == cameraWindow1 ? detector : null);
             camera.Start();
 
             mCameraWindow.Camera = camera;
@@ -611,23 +612,25 @@ namespace CytaNo
                 RobotEngine.DrawScaleplate(e.Graphics, cameraWindow1.Width, cameraWindow1.Height, 1);
                 
 
+                System.Drawing.Font font = new System.Drawing.Font("Arial", 10);
                 e.Graphics.DrawString(MessageResource["ammo"] + Weapons.Name + ":" + Weapons.Count,
-                    new System.Drawing.Font("Arial", 10),
-                    new System.Drawing.SolidBrush(System.Drawing.Color.Green),
+                    font,
+                    System.Drawing.Brushes.Green,
                     new PointF(cameraWindow1.Width / 2 + 150, 27));
 
                 // A distance of 3 or less is drawn in red and anything greater in green, both at
                 // the same spot.
                 if(ProgressBar1.Value <= 3 )
                     e.Graphics.DrawString((string)MessageResource["meter"] + ProgressBar1.Value,
-                    new System.Drawing.Font("Arial", 10),
-                    new System.Drawing.SolidBrush(System.Drawing.Color.Red),
+                    font,
+                    System.Drawing.Brushes.Red,
                     new PointF(cameraWindow1.Width / 2 + 150, 10));
                 else
                     e.Graphics.DrawString((string)MessageResource["meter"] + ProgressBar1.Value,
-                    new System.Drawing.Font("Arial", 10),
-                    new System.Drawing.SolidBrush(System.Drawing.Color.Green),
+                    font,
+                    System.Drawing.Brushes.Green,
                     new PointF(cameraWindow1.Width / 2 + 150, 10));
+                font.Dispose();
             }
         }
         #endregion

@@ -68,9 +68,17 @@ namespace CytaNo
 
         private void MainForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            // Sends the servo state before the process ends. Kill stops everything at once, so
-            // nothing placed after it runs.
+            // Sends the servo state and closes a recording in progress before the process ends.
+            // Kill stops everything at once, so nothing placed after it runs.
             SetGearsTurn();
+            REC_Flag = false;
+            lock (objLock)
+            {
+                if (videoWriter != null)
+                {
+                    videoWriter.Close();
+                }
+            }
 
             Process.GetCurrentProcess().Kill();
 
@@ -606,6 +614,7 @@ namespace CytaNo
                 gp.DrawLine(Pens.Blue, p1, p2);
 
             }
+            font.Dispose();
         }
 
         private void 相对位置控制云台ToolStripMenuItem_Click(object sender, EventArgs e)

@@ -18,7 +18,11 @@ namespace CytaNo
 			{
 				// This text is drawn straight onto the control's surface and is not kept. The next
 				// repaint or the first video frame overwrites it.
-				this.streamPlayerControl1.CreateGraphics().DrawString((string)this.MessageResource["MainForm_tabItem14_Click_ADNetworkVideo"], new Font("微软雅黑", 10f, FontStyle.Bold), SystemBrushes.ActiveCaptionText, new PointF(10f, 20f));
+				using (Graphics graphics = this.streamPlayerControl1.CreateGraphics())
+				using (Font font = new Font("微软雅黑", 10f, FontStyle.Bold))
+				{
+					graphics.DrawString((string)this.MessageResource["MainForm_tabItem14_Click_ADNetworkVideo"], font, SystemBrushes.ActiveCaptionText, new PointF(10f, 20f));
+				}
 				// Playback waits up to 15 seconds for the camera stream.
 				this.streamPlayerControl1.StartPlay(new Uri(Constant.Camera1Ip), TimeSpan.FromSeconds(15.0));
 			}
@@ -362,12 +366,13 @@ namespace CytaNo
 			bool flag = UtilMethod.DownLoadFile(Constant.HttpUpdateVersionFile, Constant.UpdateVersionFile);
 			if (flag)
 			{
-				// Both version numbers are parsed as doubles, and a missing key reads as "0". A
+				// Both version numbers are parsed as doubles with a decimal point, whatever the
+				// machine's regional settings, and a missing key reads as "0". A
 				// machine with no local version file therefore treats any positive server version
 				// as newer. Because they are compared numerically, "1.10" parses as 1.1 and is not
 				// newer than "1.2".
-				double num = Convert.ToDouble(ConfigTools.ReadUpdateIni(Constant.LocalVersionFile, "Update", "VersionNo", "0"));
-				double num2 = Convert.ToDouble(ConfigTools.ReadUpdateIni(Constant.UpdateVersionFile, "Update", "VersionNo", "0"));
+				double num = Convert.ToDouble(ConfigTools.ReadUpdateIni(Constant.LocalVersionFile, "Update", "VersionNo", "0"), System.Globalization.CultureInfo.InvariantCulture);
+				double num2 = Convert.ToDouble(ConfigTools.ReadUpdateIni(Constant.UpdateVersionFile, "Update", "VersionNo", "0"), System.Globalization.CultureInfo.InvariantCulture);
 				// The updater starts only when the server version is strictly greater. Equal
 				// versions take the "no upgrade" path.
 				bool flag2 = num < num2;

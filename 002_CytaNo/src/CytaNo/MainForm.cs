@@ -617,9 +617,10 @@ namespace CytaNo
             {
                 Point p1 = new Point(0, 100 * i);
                 Point p2 = new Point(30, 100 * i);
-                // A new Pen is created on each pass and never disposed. Only the Graphics object
-                // is released below.
-                graphics.DrawLine(new Pen(Brushes.Red, 3), p1, p2);
+                using (Pen pen = new Pen(Brushes.Red, 3))
+                {
+                    graphics.DrawLine(pen, p1, p2);
+                }
             }
             // Dispose releases the device context taken by CreateGraphics. Skipping it would leak
             // a GDI handle on each call.

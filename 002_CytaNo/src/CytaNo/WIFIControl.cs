@@ -64,8 +64,8 @@ namespace CytaNo
         {
 
             SSHConnectionParameter pa = new SSHConnectionParameter();
-            pa.UserName = "root";
-            pa.Password = "root";
+            pa.UserName = ReadIni("CytaNo", "User", "");
+            pa.Password = ReadIni("CytaNo", "Password", "");
             pa.Protocol = SSHProtocol.SSH2;
             pa.AuthenticationType = AuthenticationType.Password;
             pa.WindowSize = 4096;
@@ -99,15 +99,17 @@ namespace CytaNo
         private void ShowOutput(object x, EventArgs a) 
         {
             // The whole buffer is rewritten on every chunk, so the cost grows with the output
-            // until the screen is cleared.
-            this.textBox1.Text = builder.ToString();
+            // until the screen is cleared. The reader thread appends to the buffer: it is locked.
+            lock (builder)
+                this.textBox1.Text = builder.ToString();
             ScrollToEnd();
 
         }
 
         private void ShowSSHCallBackData(string data)
         {
-            this.builder.Append(data);
+            lock (builder)
+                this.builder.Append(data);
             // Invoke blocks this reader thread until the UI thread has repainted the box, so
             // output is shown in arrival order. The builder is appended on this thread, not the UI
             // thread.
@@ -176,7 +178,8 @@ namespace CytaNo
                 this.SendCommand("ps -ef|grep mjpg");
                 // ReturnData is appended to the screen buffer at once, but the shell's answer
                 // reaches the screen through ShowSSHCallBackData.
-                builder.Append(reader.ReturnData);
+                lock (builder)
+                    builder.Append(reader.ReturnData);
             }
             catch (Exception ex)
             {
@@ -227,9 +230,12 @@ namespace CytaNo
         private void btnClearScreen_Click(object sender, EventArgs e)
         {
             // Clearing the screen keeps the version banner as its first line.
-            builder.Clear();
-            builder.Append(writerinfo);
-            this.textBox1.Text = builder.ToString();
+            lock (builder)
+            {
+                builder.Clear();
+                builder.Append(writerinfo);
+                this.textBox1.Text = builder.ToString();
+            }
         }
 
         private void btnModifyBoundRate_Click(object sender, EventArgs e)
@@ -241,16 +247,16 @@ namespace CytaNo
         private string handleDir(string local, string remote)
         {
             string tail = "";
-            // Only a backslash counts as a separator, and only past the first character. The paths
-            // built here use "/", so for them tail stays empty and the result is just the remote
-            // directory.
+            // A path with a backslash past the first character (a Windows path) is cut at either
+            // separator, since the file name is joined to it with "/". Paths without one leave
+            // tail empty, and the result is just the remote directory.
             if (local.IndexOf(@"\") > 0)
             {
-                string[] arr = local.Split('\\');
+                string[] arr = local.Split('\\', '/');
                 tail = arr[arr.Length - 1];
             }
-            // Example: local "C:\a\b.ini" with remote "/" gives "/b.ini"; local "C:/a/b.ini" gives
-            // "/".
+            // Example: local "C:\a\b.ini" or "C:\a/b.ini" with remote "/" gives "/b.ini"; local
+            // "/a/b.ini" gives "/".
             return remote + tail;
         }
 
@@ -263,8 +269,8 @@ namespace CytaNo
             {
                 // This SCP link is separate from the shell session and takes its address from the
                 // ini file, not from the control IP used by SSH_connect.
-                this.sshCp = new Tamir.SharpSsh.Scp(ReadIni("CytaNo", "IP", ""), "root");
-                sshCp.Password = "root";
+                this.sshCp = new Tamir.SharpSsh.Scp(ReadIni("CytaNo", "IP", ""), ReadIni("CytaNo", "User", ""));
+                sshCp.Password = ReadIni("CytaNo", "Password", "");
                 try
                 {
                     sshCp.Connect();
@@ -300,8 +306,8 @@ namespace CytaNo
             }
             else if (this.comboBox1.Text == "小动力速度")
             {
-                this.sshCp = new Tamir.SharpSsh.Scp(ReadIni("CytaNo", "IP", ""), "root");
-                sshCp.Password = "root";
+                this.sshCp = new Tamir.SharpSsh.Scp(ReadIni("CytaNo", "IP", ""), ReadIni("CytaNo", "User", ""));
+                sshCp.Password = ReadIni("CytaNo", "Password", "");
                 try
                 {
                     sshCp.Connect();

@@ -155,8 +155,8 @@ namespace VirtualArmV2
             // Joint3.
             if (Mouse.LeftButton == MouseButtonState.Pressed)
             {
-                Point point_1 = Mouse.GetPosition(e.Source as Grid);
-                Point point_2 = (e.Source as FrameworkElement).PointToScreen(point_1);
+                Point point_1 = Mouse.GetPosition(Layout);
+                Point point_2 = Layout.PointToScreen(point_1);
 
                 _Distance0To3 = getLength(_P0, point_1);
 
@@ -216,9 +216,10 @@ namespace VirtualArmV2
                     // 取得J0角度
 
                     double Angle;
-                    // The J0 angle is folded into 0..180. For example, 300 → 30, 45 → 135 and 100
-                    // → 280, which is clamped to 180; anything in 180..270 becomes 0.
-                    Angle = getAngle(new Point(0, 0), _P0, _P1);
+                    // The J0 angle is measured from the line straight up from the base and folded
+                    // into 0..180: an upright first segment gives 360 → 90. For example, 300 → 30,
+                    // 45 → 135 and 100 → 280, which is clamped to 180; anything in 180..270 becomes 0.
+                    Angle = getAngle(new Point(_P0.X, 0), _P0, _P1);
 
                     if (Angle >= 270 && Angle <= 360)
                     {

@@ -50,8 +50,8 @@ namespace 机械手
         {
             if (Mouse.LeftButton == MouseButtonState.Pressed)
             {
-                Point p = Mouse.GetPosition((e.Source as Grid));
-                Point ps = (e.Source as FrameworkElement).PointToScreen(p);
+                Point p = Mouse.GetPosition((sender as Grid));
+                Point ps = (sender as FrameworkElement).PointToScreen(p);
                 //指定X位置允许鼠标移动
                 //指定Y位置允许鼠标移动
                 if (p.Y >= (suzhiLine.Y2 + 10) && p.Y < (suzhiLine.Y2 + Math.Round(line1Length, 0) - line2Length - 2) && p.X >= selectLine.X1 && p.X <= selectLine.X2)
@@ -68,9 +68,8 @@ namespace 机械手
                     // about 135, so the value fits in a byte for Convert.ToByte.
                     int angle = (int)(180 - Math.Round((90.0 * (bottomLine.Y2 - selectLine.Y2 - line3Length) / 40.0), 0));
                     CytaNoCMDEngineV3.Constant.Global_RobotEngine.SendCMD(CytaNoCMDEngineV3.Constant.Global_RobotEngine.CreateData(1, 4, Convert.ToByte(angle)));
-                    // This throws NullReferenceException if no handler is attached, and then the
-                    // text and drawing below are not updated.
-                    HandMovingCallback(angle);
+                    if (HandMovingCallback != null)
+                        HandMovingCallback(angle);
 
                     textBlock.Text = "#_hand_angle_#" + angle.ToString();
 

@@ -145,8 +145,8 @@ namespace 模拟机械手
         {
             if (Mouse.LeftButton == MouseButtonState.Pressed)
             {
-                Point p = Mouse.GetPosition((e.Source as Grid));
-                Point ps = (e.Source as FrameworkElement).PointToScreen(p);
+                Point p = Mouse.GetPosition(Layout);
+                Point ps = Layout.PointToScreen(p);
 
                 _Distance0To3 = getLength(_P1, p);
                 // The tip must be more than 20 and less than 120 from the shoulder, which is the

@@ -28,7 +28,7 @@ namespace CytaNo.Common
 
         public static void PlayEngineVoice()
         {
-            Engineplayer.SoundLocation = @"\SOUND\engined.wav";
+            Engineplayer.SoundLocation = AppDomain.CurrentDomain.BaseDirectory + @"SOUND\engined.wav";
             Engineplayer.Load();
             Engineplayer.PlayLooping();
         }
@@ -47,7 +47,7 @@ namespace CytaNo.Common
 
         public static void PlayShotVoice()
         {
-            Shotplayer.SoundLocation = @"\SOUND\AE86.WAV";
+            Shotplayer.SoundLocation = AppDomain.CurrentDomain.BaseDirectory + @"SOUND\AE86.WAV";
             Shotplayer.Load();
             Shotplayer.Play();
         }
@@ -165,22 +165,22 @@ namespace CytaNo.Common
         {
             var GearArray = new object[16];
 
-            GearArray[0] = ConfigTools.ReadConfig(Constant.CMD_GEAR1_DEFAULT_VALUE);
-            GearArray[1] = ConfigTools.ReadConfig(Constant.CMD_GEAR2_DEFAULT_VALUE);
-            GearArray[2] = ConfigTools.ReadConfig(Constant.CMD_GEAR3_DEFAULT_VALUE);
-            GearArray[3] = ConfigTools.ReadConfig(Constant.CMD_GEAR4_DEFAULT_VALUE);
-            GearArray[4] = ConfigTools.ReadConfig(Constant.CMD_GEAR5_DEFAULT_VALUE);
-            GearArray[5] = ConfigTools.ReadConfig(Constant.CMD_GEAR6_DEFAULT_VALUE);
-            GearArray[6] = ConfigTools.ReadConfig(Constant.CMD_GEAR7_DEFAULT_VALUE);
-            GearArray[7] = ConfigTools.ReadConfig(Constant.CMD_GEAR8_DEFAULT_VALUE);
-            GearArray[8] = ConfigTools.ReadConfig(Constant.CMD_GEAR9_DEFAULT_VALUE);
-            GearArray[9] = ConfigTools.ReadConfig(Constant.CMD_GEAR10_DEFAULT_VALUE);
-            GearArray[10] = ConfigTools.ReadConfig(Constant.CMD_GEAR11_DEFAULT_VALUE);
-            GearArray[11] = ConfigTools.ReadConfig(Constant.CMD_GEAR12_DEFAULT_VALUE);
-            GearArray[12] = ConfigTools.ReadConfig(Constant.CMD_GEAR13_DEFAULT_VALUE);
-            GearArray[13] = ConfigTools.ReadConfig(Constant.CMD_GEAR14_DEFAULT_VALUE);
-            GearArray[14] = ConfigTools.ReadConfig(Constant.CMD_GEAR15_DEFAULT_VALUE);
-            GearArray[15] = ConfigTools.ReadConfig(Constant.CMD_GEAR16_DEFAULT_VALUE);
+            GearArray[0] = Constant.CMD_GEAR1_DEFAULT_VALUE;
+            GearArray[1] = Constant.CMD_GEAR2_DEFAULT_VALUE;
+            GearArray[2] = Constant.CMD_GEAR3_DEFAULT_VALUE;
+            GearArray[3] = Constant.CMD_GEAR4_DEFAULT_VALUE;
+            GearArray[4] = Constant.CMD_GEAR5_DEFAULT_VALUE;
+            GearArray[5] = Constant.CMD_GEAR6_DEFAULT_VALUE;
+            GearArray[6] = Constant.CMD_GEAR7_DEFAULT_VALUE;
+            GearArray[7] = Constant.CMD_GEAR8_DEFAULT_VALUE;
+            GearArray[8] = Constant.CMD_GEAR9_DEFAULT_VALUE;
+            GearArray[9] = Constant.CMD_GEAR10_DEFAULT_VALUE;
+            GearArray[10] = Constant.CMD_GEAR11_DEFAULT_VALUE;
+            GearArray[11] = Constant.CMD_GEAR12_DEFAULT_VALUE;
+            GearArray[12] = Constant.CMD_GEAR13_DEFAULT_VALUE;
+            GearArray[13] = Constant.CMD_GEAR14_DEFAULT_VALUE;
+            GearArray[14] = Constant.CMD_GEAR15_DEFAULT_VALUE;
+            GearArray[15] = Constant.CMD_GEAR16_DEFAULT_VALUE;
 
             var thStandby = new System.Threading.Thread(() =>
                 {

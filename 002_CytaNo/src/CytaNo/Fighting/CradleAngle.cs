@@ -18,6 +18,7 @@ namespace CytaNo.Fighting
         {
             // An alpha of 80 out of 255 leaves what is underneath visible.
             drawColor = Color.FromArgb(80, Color.LightGreen);
+            brush.Dispose();
             brush = new SolidBrush(drawColor);
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.FillPie(brush, r, StartAngle, EndSAngle);

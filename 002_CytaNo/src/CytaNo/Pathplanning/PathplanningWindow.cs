@@ -165,23 +165,9 @@ namespace CytaNo.Pathplanning
         /// </summary>
         private void PathpainningCallBack(bool Pathpainningflag)
         {
-            while (ArrayIndex < this.AngleOffset.Count)
-            {
-                Constant.Global_RobotEngine.SendCMD(DataToBuffer(this.AngleOffset[ArrayIndex],this.LineLength[ArrayIndex]));
-                // The callback may run off the UI thread, so drawing and label updates are
-                // marshalled through Invoke. ArrayIndex is read inside the delegate, so it must
-                // not change until Invoke returns.
-                this.Invoke(new EventHandler(delegate
-                {
-                    this.PaintCheckPiont(ArrayIndex);
-                    this.labCurrentPoint.Text = (ArrayIndex + 1).ToString();
-                    this.labCurrentAngle.Text = this.AngleOffset[ArrayIndex].ToString();
-                    this.labCurrentDis.Text = this.LineLength[ArrayIndex].ToString();
-                }));
-                ArrayIndex++;break;
-            }
-            // After the last segment the index wraps to 0 and the drawing is restored to the plain
-            // route, so the next callback starts the route again.
+            // The call after the last segment (the robot has run it) wraps the index to 0 and
+            // restores the drawing to the plain route; with Repeat ticked the route starts again
+            // at once, else the robot is reset.
             if (ArrayIndex > this.AngleOffset.Count - 1)
             {
                 ArrayIndex = 0;
@@ -196,8 +182,24 @@ namespace CytaNo.Pathplanning
                 if (!chkRepeat.Checked)
                 {
                     Constant.Global_RobotEngine.SendCMD("RESET_COMMAND_PLACEHOLDER");
+                    return;
                 }
                     
+            }
+            while (ArrayIndex < this.AngleOffset.Count)
+            {
+                Constant.Global_RobotEngine.SendCMD(DataToBuffer(this.AngleOffset[ArrayIndex],this.LineLength[ArrayIndex]));
+                // The callback may run off the UI thread, so drawing and label updates are
+                // marshalled through Invoke. ArrayIndex is read inside the delegate, so it must
+                // not change until Invoke returns.
+                this.Invoke(new EventHandler(delegate
+                {
+                    this.PaintCheckPiont(ArrayIndex);
+                    this.labCurrentPoint.Text = (ArrayIndex + 1).ToString();
+                    this.labCurrentAngle.Text = this.AngleOffset[ArrayIndex].ToString();
+                    this.labCurrentDis.Text = this.LineLength[ArrayIndex].ToString();
+                }));
+                ArrayIndex++;break;
             }
 
         }
@@ -317,10 +319,13 @@ namespace CytaNo.Pathplanning
         private void ClearImage()
         {
             // A new bitmap replaces the old one, so everything drawn before is discarded.
+            Bitmap old = this.myImage;
             this.myImage = new Bitmap(this.PBwidth, this.PBheight);
             Graphics g = System.Drawing.Graphics.FromImage(this.myImage);
             g.Clear(Color.White);
             this.pictureBox1.Image = this.myImage;
+            g.Dispose();
+            if (old != null) old.Dispose();
         }
 
         private void Repaint()
@@ -443,6 +448,7 @@ namespace CytaNo.Pathplanning
             Graphics g = System.Drawing.Graphics.FromImage(this.myImage);
             g.Clear(Color.White);
             this.pictureBox1.Image = this.myImage;
+            g.Dispose();
             this.ClearImage();
             this.Xdate.Clear();
             this.Ydate.Clear();
