@@ -21,6 +21,8 @@ namespace Tamir.SharpSsh
 
         /// <summary>Copies a local file to the remote path; a path ending in '/' is a folder that keeps the file's name.</summary>
         public abstract void Put(string localPath, string remotePath);
+
+        public abstract void Close();
     }
 
     public class Scp : SshTransferProtocolBase
@@ -41,6 +43,11 @@ namespace Tamir.SharpSsh
         {
             FileInfo file = new FileInfo(localPath);
             client.Upload(file, remotePath.EndsWith("/") ? remotePath + file.Name : remotePath);
+        }
+
+        public override void Close()
+        {
+            client.Dispose();
         }
     }
 }

@@ -36,6 +36,7 @@ namespace CytaNo
             {
                 scrollingText1.ScrollText += (nextLine.ToString() + "\r\n"); ;
             }
+            strReader.Close();
         }
     }
 }

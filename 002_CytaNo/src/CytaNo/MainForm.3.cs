@@ -144,6 +144,8 @@ namespace CytaNo
         /// </summary>
         private void DataCallBack(byte[] CallbackDataValue)
         {
+            // 电量指示的类型字节(十六进制);框里不是数时跳过电量分支
+            int typeBit;
             try
             {
                 RobotEngine.WR_DEBUG("MainForm", "Device Back Indentify:" + CallbackDataValue[0]);
@@ -273,7 +275,7 @@ namespace CytaNo
 
 
                 }
-                else if (CallbackDataValue[0] == int.Parse(txtTypeBit.Text,System.Globalization.NumberStyles.HexNumber)) //电量指示
+                else if (int.TryParse(txtTypeBit.Text, System.Globalization.NumberStyles.HexNumber, null, out typeBit) && CallbackDataValue[0] == typeBit) //电量指示
                 {
                     this.Invoke(new EventHandler(delegate
                     {
@@ -504,6 +506,7 @@ namespace CytaNo
         {
             Config config = new Config();
             config.ShowDialog();
+            config.Dispose();
         }
 
         /// <summary>
@@ -524,6 +527,7 @@ namespace CytaNo
                     // The UI thread stays blocked until the external process exits. Any exception,
                     // such as a missing file, is reported, and the form carries on.
                     Proc.WaitForExit();
+                    Proc.Dispose();
 
                 }
                 catch (Exception ex)

@@ -654,7 +654,7 @@ namespace CytaNo
                 }
                 else if (MultiLanguage.lang == MultiLanguage.en_us)
                 {
-                    btnPIP.Text = "标准窗口";
+                    btnPIP.Text = "Normal";
                 }
                 else if (MultiLanguage.lang == MultiLanguage.ja_jp)
                 {
@@ -675,7 +675,7 @@ namespace CytaNo
                 }
                 else if (MultiLanguage.lang == MultiLanguage.en_us)
                 {
-                    btnPIP.Text = "四Window";
+                    btnPIP.Text = "4Windows";
                 }
                 else if (MultiLanguage.lang == MultiLanguage.ja_jp)
                 {
@@ -775,24 +775,22 @@ namespace CytaNo
             // The first tab is selected so camera 1 is shown after the switch back.
             tabControl1.SelectedTabIndex = 0;
 
-            // In this branch the simplified-Chinese and fallback cases set tabItem10's text, while
-            // the other languages set btnPIP's text, which replaces the text just set by the
-            // caller.
+            // The four-window tab's text follows the language.
             if (MultiLanguage.lang == MultiLanguage.zh_cn)
             {
                 tabItem10.Text = "四画面";
             }
             else if (MultiLanguage.lang == MultiLanguage.zh_tw)
             {
-                btnPIP.Text = "四畫面";
+                tabItem10.Text = "四畫面";
             }
             else if (MultiLanguage.lang == MultiLanguage.en_us)
             {
-                btnPIP.Text = "4Images";
+                tabItem10.Text = "4Images";
             }
             else if (MultiLanguage.lang == MultiLanguage.ja_jp)
             {
-                btnPIP.Text = "4画面";
+                tabItem10.Text = "4画面";
             }
             else
             {

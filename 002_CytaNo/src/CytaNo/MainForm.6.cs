@@ -462,20 +462,21 @@ namespace CytaNo
 
         private void tbAngle1Compensate_TextChanged(object sender, EventArgs e)
         {
-            if (UtilMethod.IsNumber(tbAngle1Compensate.Text))
+            int compensate;
+            if (UtilMethod.IsNumber(tbAngle1Compensate.Text) && int.TryParse(tbAngle1Compensate.Text, out compensate))
             {
-                Constant.Angle1Compensate = int.Parse(tbAngle1Compensate.Text);
-                // The value is applied and saved only when the text passes IsNumber. int.Parse can
-                // still throw if the number is out of int range.
+                Constant.Angle1Compensate = compensate;
+                // The value is applied and saved only when the text is a number in int range.
                 ConfigTools.SaveConfig(Constant.CONFIG_ANGLE1_COMPENSATE, tbAngle1Compensate.Text);
             }
         }
 
         private void tbAngle2Compensate_TextChanged(object sender, EventArgs e)
         {
-            if (UtilMethod.IsNumber(tbAngle2Compensate.Text))
+            int compensate;
+            if (UtilMethod.IsNumber(tbAngle2Compensate.Text) && int.TryParse(tbAngle2Compensate.Text, out compensate))
             {
-                Constant.Angle2Compensate = int.Parse(tbAngle2Compensate.Text);
+                Constant.Angle2Compensate = compensate;
                 ConfigTools.SaveConfig(Constant.CONFIG_ANGLE2_COMPENSATE, tbAngle2Compensate.Text);
             }
         }

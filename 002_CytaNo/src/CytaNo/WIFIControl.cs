@@ -303,6 +303,7 @@ namespace CytaNo
                 { 
                      MessageBox.Show("与CytaNo发送命令时出错，" + ex.Message);
                 }
+                sshCp.Close();
             }
             else if (this.comboBox1.Text == "小动力速度")
             {
@@ -334,6 +335,7 @@ namespace CytaNo
                 {
                     MessageBox.Show("与CytaNo发送命令时出错，" + ex.Message);
                 }
+                sshCp.Close();
             }
         }
 

@@ -56,8 +56,7 @@ namespace CytaNo.Common
         {
             DateTime dt = DateTime.Now;
 
-            string strFilename = string.Format(@"\PIC\Video\{0}{1}{2}{3}{4}{5}.avi", dt.Year, dt.Month, dt.Day, dt.Hour,
-                dt.Minute, dt.Second);
+            string strFilename = string.Format(@"\PIC\Video\{0:yyyyMMddHHmmssfff}.avi", dt);
 
             return strFilename;
         }
@@ -66,8 +65,7 @@ namespace CytaNo.Common
         {
             DateTime dt = DateTime.Now;
 
-            string strFilename = string.Format(Path.Combine("PIC", "Camera", "{0}{1}{2}{3}{4}{5}.jpg"), dt.Year, dt.Month, dt.Day, dt.Hour,
-                dt.Minute, dt.Second);
+            string strFilename = string.Format(Path.Combine("PIC", "Camera", "{0:yyyyMMddHHmmssfff}.jpg"), dt);
 
             return strFilename;
         }
@@ -210,6 +208,8 @@ namespace CytaNo.Common
             e.Graphics.DrawRectangle(v_Pen, x, y, width, height);
             Brush v_Brush = new SolidBrush(System.Drawing.Color.Green);
             e.Graphics.FillRectangle(v_Brush, x, y, scale / 15f * width, height);
+            v_Pen.Dispose();
+            v_Brush.Dispose();
         }
 
 
@@ -403,22 +403,22 @@ namespace CytaNo.Common
                 HttpWebRequest myWebRequest = (HttpWebRequest)WebRequest.Create(URL);
                 HttpWebResponse myWebResponse = (HttpWebResponse)myWebRequest.GetResponse();
                 long lLength = myWebResponse.ContentLength;
-                Stream stream = myWebResponse.GetResponseStream();
-                Stream sw = new FileStream(Filename, FileMode.Create);
-                long downLength = 0;
-                int bSize = 1024;
-                byte[] btt = new byte[bSize];
-                int from = stream.Read(btt, 0, btt.Length);
-                while (from > 0)
+                using (Stream stream = myWebResponse.GetResponseStream())
+                using (Stream sw = new FileStream(Filename, FileMode.Create))
                 {
-                    downLength += from;
-                    Application.DoEvents();
-                    sw.Write(btt, 0, from);
-                    from = stream.Read(btt, 0, btt.Length);
-                    //从请求的网络文件中读如该段流大小的数据
+                    long downLength = 0;
+                    int bSize = 1024;
+                    byte[] btt = new byte[bSize];
+                    int from = stream.Read(btt, 0, btt.Length);
+                    while (from > 0)
+                    {
+                        downLength += from;
+                        Application.DoEvents();
+                        sw.Write(btt, 0, from);
+                        from = stream.Read(btt, 0, btt.Length);
+                        //从请求的网络文件中读如该段流大小的数据
+                    }
                 }
-                sw.Close();
-                stream.Close();
                 return true;
             }
             catch (Exception ex)

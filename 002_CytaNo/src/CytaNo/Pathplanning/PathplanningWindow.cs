@@ -240,6 +240,7 @@ namespace CytaNo.Pathplanning
                 Pen p3 = new Pen(Color.Black, 2f);
                 g.DrawLine(p3, this.currentXpos, this.currentYpos, e.X, e.Y);
                 this.pictureBox1.Image = this.myImage;
+                p3.Dispose();
                 g.Dispose();
 
                 //保存这个点
@@ -343,6 +344,8 @@ namespace CytaNo.Pathplanning
                 g.DrawLine(p3, this.Dis_X[i], this.Dis_Y[i], this.Dis_X[i + 1], this.Dis_Y[i + 1]);
                     this.pictureBox1.Image = this.myImage;
 
+                p3.Dispose();
+                blackBr.Dispose();
                 g.Dispose();
             }
         }
@@ -365,6 +368,8 @@ namespace CytaNo.Pathplanning
                 g.DrawLine(p3, this.Dis_X[i], this.Dis_Y[i], this.Dis_X[i + 1], this.Dis_Y[i + 1]);
                 this.pictureBox1.Image = this.myImage;
 
+                p3.Dispose();
+                Brushre.Dispose();
                 g.Dispose();
             }
         }
