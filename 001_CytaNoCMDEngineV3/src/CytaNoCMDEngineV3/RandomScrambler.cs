@@ -1,6 +1,6 @@
 using System;
 using System.Security.Cryptography;
-namespace PECo8n5UjaAnDnFOpx
+namespace CytaNoCMDEngineV3
 {
     internal class RandomScrambler
     {
