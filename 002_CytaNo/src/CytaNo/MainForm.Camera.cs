@@ -339,16 +339,16 @@ namespace CytaNo
 
         private void CloseFile()
         {
-            // Invoke runs synchronously on the UI thread, so av finishes before the cameras stop
-            // and aw runs only after all four have stopped.
-            this.Invoke(new EventHandler(av));
+            // Invoke runs synchronously on the UI thread, so CamerasClosing finishes before the
+            // cameras stop and CamerasClosed runs only after all four have stopped.
+            this.Invoke(new EventHandler(CamerasClosing));
 
             StopCamera(cameraWindow1);
             StopCamera(cameraWindow2);
             StopCamera(cameraWindow3);
             StopCamera(cameraWindow4);
 
-            this.Invoke(new EventHandler(aw));
+            this.Invoke(new EventHandler(CamerasClosed));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

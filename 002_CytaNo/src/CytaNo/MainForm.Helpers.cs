@@ -72,7 +72,7 @@ namespace CytaNo
         /// <summary>
         /// 关闭摄像头前:停止帧率统计,显示等待光标
         /// </summary>
-        private void av(object sender, EventArgs e)
+        private void CamerasClosing(object sender, EventArgs e)
         {
             timer.Stop();
             this.Cursor = Cursors.WaitCursor;
@@ -81,7 +81,7 @@ namespace CytaNo
         /// <summary>
         /// 关闭摄像头后:清除帧率显示,恢复光标
         /// </summary>
-        private void aw(object sender, EventArgs e)
+        private void CamerasClosed(object sender, EventArgs e)
         {
             fpsPanel.Text = string.Empty;
             this.Cursor = Cursors.Default;
