@@ -284,17 +284,17 @@ namespace CytaNo
         private void OpenMJPEG()
         {
             //根据摄像头链接（配置文件）打开摄像头
-            VideoSource.MJPEGStream meijpeg1 = new VideoSource.MJPEGStream();
+            VideoSource.MJPEGStream mjpeg1 = new VideoSource.MJPEGStream();
             VideoSource.MJPEGStream mjpeg2 = new VideoSource.MJPEGStream();
             MJPEGStream mjpeg3 = new MJPEGStream();
             MJPEGStream mjpeg4 = new MJPEGStream();
 
-            meijpeg1.VideoSource = Constant.Camera1Ip;
+            mjpeg1.VideoSource = Constant.Camera1Ip;
             mjpeg2.VideoSource = Constant.Camera2Ip;
             mjpeg3.VideoSource = Constant.Camera3Ip;
             mjpeg4.VideoSource = Constant.Camera4Ip;
 
-            OpenVideoSource(meijpeg1, cameraWindow1);
+            OpenVideoSource(mjpeg1, cameraWindow1);
             OpenVideoSource(mjpeg2, cameraWindow2);
             OpenVideoSource(mjpeg3, cameraWindow3);
             OpenVideoSource(mjpeg4, cameraWindow4);

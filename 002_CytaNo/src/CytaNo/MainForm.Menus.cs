@@ -47,15 +47,13 @@ namespace CytaNo
 			Constant.MessageResource_Engine = (this.MessageResource = MultilangXML.MultiLanguage.ReadResource(base.Name, MultilangXML.MultiLanguage.lang));
 			// Every open form is relabelled, not only this one, so child windows switch language
 			// at once.
-			foreach (object obj in Application.OpenForms)
+			foreach (Form form in Application.OpenForms)
 			{
-				Form form = (Form)obj;
 				MultilangXML.MultiLanguage.getNames(form);
 			}
 			// The engine can still be null here, so the status-bar version text is refreshed only
 			// when it exists.
-			bool flag = this.RobotEngine != null;
-			if (flag)
+			if (this.RobotEngine != null)
 			{
 				this.RobotEngine.InitVersionInfo(this, this.statusBar);
 			}
@@ -70,13 +68,11 @@ namespace CytaNo
 			MultilangXML.MultiLanguage.lang = "中文";
 			MultilangXML.MultiLanguage.WriteDefaultLanguage(MultilangXML.MultiLanguage.lang);
 			Constant.MessageResource_Engine = (this.MessageResource = MultilangXML.MultiLanguage.ReadResource(base.Name, MultilangXML.MultiLanguage.lang));
-			foreach (object obj in Application.OpenForms)
+			foreach (Form form in Application.OpenForms)
 			{
-				Form form = (Form)obj;
 				MultilangXML.MultiLanguage.getNames(form);
 			}
-			bool flag = this.RobotEngine != null;
-			if (flag)
+			if (this.RobotEngine != null)
 			{
 				this.RobotEngine.InitVersionInfo(this, this.statusBar);
 			}
@@ -111,8 +107,7 @@ namespace CytaNo
 		{
 			// An empty string means no release command is configured. Releasing the button then
 			// sends nothing.
-			bool flag = Constant.CMD_Custom_Mouse_Leave != "";
-			if (flag)
+			if (Constant.CMD_Custom_Mouse_Leave != "")
 			{
 				this.RobotEngine.SendCMD(Constant.CMD_Custom_Mouse_Leave);
 			}
@@ -284,13 +279,11 @@ namespace CytaNo
 			MultilangXML.MultiLanguage.lang = "FrançaisFrench";
 			MultilangXML.MultiLanguage.WriteDefaultLanguage(MultilangXML.MultiLanguage.lang);
 			Constant.MessageResource_Engine = (this.MessageResource = MultilangXML.MultiLanguage.ReadResource(base.Name, MultilangXML.MultiLanguage.lang));
-			foreach (object obj in Application.OpenForms)
+			foreach (Form form in Application.OpenForms)
 			{
-				Form form = (Form)obj;
 				MultilangXML.MultiLanguage.getNames(form);
 			}
-			bool flag = this.RobotEngine != null;
-			if (flag)
+			if (this.RobotEngine != null)
 			{
 				this.RobotEngine.InitVersionInfo(this, this.statusBar);
 			}
@@ -303,13 +296,11 @@ namespace CytaNo
 			MultilangXML.MultiLanguage.lang = "EsPañoL";
 			MultilangXML.MultiLanguage.WriteDefaultLanguage(MultilangXML.MultiLanguage.lang);
 			Constant.MessageResource_Engine = (this.MessageResource = MultilangXML.MultiLanguage.ReadResource(base.Name, MultilangXML.MultiLanguage.lang));
-			foreach (object obj in Application.OpenForms)
+			foreach (Form form in Application.OpenForms)
 			{
-				Form form = (Form)obj;
 				MultilangXML.MultiLanguage.getNames(form);
 			}
-			bool flag = this.RobotEngine != null;
-			if (flag)
+			if (this.RobotEngine != null)
 			{
 				this.RobotEngine.InitVersionInfo(this, this.statusBar);
 			}
@@ -322,13 +313,11 @@ namespace CytaNo
 			MultilangXML.MultiLanguage.lang = "Русский (русский язык)";
 			MultilangXML.MultiLanguage.WriteDefaultLanguage(MultilangXML.MultiLanguage.lang);
 			Constant.MessageResource_Engine = (this.MessageResource = MultilangXML.MultiLanguage.ReadResource(base.Name, MultilangXML.MultiLanguage.lang));
-			foreach (object obj in Application.OpenForms)
+			foreach (Form form in Application.OpenForms)
 			{
-				Form form = (Form)obj;
 				MultilangXML.MultiLanguage.getNames(form);
 			}
-			bool flag = this.RobotEngine != null;
-			if (flag)
+			if (this.RobotEngine != null)
 			{
 				this.RobotEngine.InitVersionInfo(this, this.statusBar);
 			}
@@ -363,20 +352,18 @@ namespace CytaNo
 		{
 			// Nothing happens and no message appears when the download of the server version file
 			// fails.
-			bool flag = UtilMethod.DownLoadFile(Constant.HttpUpdateVersionFile, Constant.UpdateVersionFile);
-			if (flag)
+			if (UtilMethod.DownLoadFile(Constant.HttpUpdateVersionFile, Constant.UpdateVersionFile))
 			{
 				// Both version numbers are parsed as doubles with a decimal point, whatever the
 				// machine's regional settings, and a missing key reads as "0". A
 				// machine with no local version file therefore treats any positive server version
 				// as newer. Because they are compared numerically, "1.10" parses as 1.1 and is not
 				// newer than "1.2".
-				double num = Convert.ToDouble(ConfigTools.ReadUpdateIni(Constant.LocalVersionFile, "Update", "VersionNo", "0"), System.Globalization.CultureInfo.InvariantCulture);
-				double num2 = Convert.ToDouble(ConfigTools.ReadUpdateIni(Constant.UpdateVersionFile, "Update", "VersionNo", "0"), System.Globalization.CultureInfo.InvariantCulture);
+				double localVersion = Convert.ToDouble(ConfigTools.ReadUpdateIni(Constant.LocalVersionFile, "Update", "VersionNo", "0"), System.Globalization.CultureInfo.InvariantCulture);
+				double serverVersion = Convert.ToDouble(ConfigTools.ReadUpdateIni(Constant.UpdateVersionFile, "Update", "VersionNo", "0"), System.Globalization.CultureInfo.InvariantCulture);
 				// The updater starts only when the server version is strictly greater. Equal
 				// versions take the "no upgrade" path.
-				bool flag2 = num < num2;
-				if (flag2)
+				if (localVersion < serverVersion)
 				{
 					// The updater is started from the application folder as a separate process.
 					// This form keeps running, and the downloaded version file is left in place.
@@ -386,7 +373,7 @@ namespace CytaNo
 				{
 					// The downloaded version file is removed only when no upgrade is needed.
 					ConfigTools.DeleteFile(Constant.UpdateVersionFile);
-					MessageBox.Show("当前的版本号为 " + num + " , 如果保持版本一致, 将不需要升级! 服务器最新版本号为 " + num2, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show("当前的版本号为 " + localVersion + " , 如果保持版本一致, 将不需要升级! 服务器最新版本号为 " + serverVersion, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 			}
 		}
@@ -395,8 +382,7 @@ namespace CytaNo
 		{
 			// Designer components are released only on an explicit Dispose, not during
 			// finalization.
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}

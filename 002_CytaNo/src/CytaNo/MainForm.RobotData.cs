@@ -253,14 +253,14 @@ namespace CytaNo
                                     }
                                     else
                                     {
-                                        double pp = (dis) / 1000.0;
+                                        double currentDistance = (dis) / 1000.0;
                                         if (VoiceLogor.m_robot_tStatus == "Y" || VoiceLogor.m_robot_tStatus == "y")
                                         {
                                             // The value shown is the distance covered since
                                             // label138 was last recorded. It only updates when
                                             // m_robot_tStatus is "Y" or "y", and label138 must
                                             // still hold text that parses as a double.
-                                            label140.Text = string.Format("{0:F2}", Convert.ToDouble(pp) - Convert.ToDouble(label138.Text));
+                                            label140.Text = string.Format("{0:F2}", currentDistance - Convert.ToDouble(label138.Text));
                                         }
                                     }
 
