@@ -334,7 +334,7 @@ namespace CytaNoCMDEngineV3
                     // a write failure is never reflected in the return value.
                     // CommandBytes returns null on malformed hex after showing a box: nothing is
                     // sent and false is returned.
-                    byte[] CMD_SEND = CommandBytes(CMD_Custom.ToString());
+                    byte[] CMD_SEND = CommandBytes(CMD_Custom);
                     if (CMD_SEND == null)
                         return false;
                     Thread thr = new Thread(delegate()
@@ -461,12 +461,9 @@ namespace CytaNoCMDEngineV3
         /// <param name="data">数据帧: FF010000FF</param>
         public void SendDataInComm(SerialPort comm, byte[] data)
         {
-            byte[] _tempdata = data;
-            if (_tempdata != null)
+            if (data != null)
             {
-
-
-                comm.Write(_tempdata, 0, _tempdata.Length);
+                comm.Write(data, 0, data.Length);
             }
         }
         /// <summary>
@@ -492,7 +489,7 @@ namespace CytaNoCMDEngineV3
                 byte[] buffer = new byte[s.Length / 2];
                 // Each pair of characters is one byte in base 16. For example, "FFAB" becomes {
                 // 0xFF, 0xAB }.
-                for (int i = 0; i < s.Length; i += 2) buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                for (int i = 0; i < s.Length; i += 2) buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
                 return buffer;
             }
             catch
@@ -516,7 +513,7 @@ namespace CytaNoCMDEngineV3
                     return null;
                 }
                 byte[] buffer = new byte[s.Length / 2];
-                for (int i = 0; i < s.Length; i += 2) buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                for (int i = 0; i < s.Length; i += 2) buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
                 return buffer;
             }
             catch

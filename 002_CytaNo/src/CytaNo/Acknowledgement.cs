@@ -34,7 +34,7 @@ namespace CytaNo
 
             while ((nextLine = strReader.ReadLine()) != null)
             {
-                scrollingText1.ScrollText += (nextLine.ToString() + "\r\n"); ;
+                scrollingText1.ScrollText += (nextLine + "\r\n");
             }
             strReader.Close();
         }

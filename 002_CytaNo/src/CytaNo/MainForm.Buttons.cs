@@ -380,7 +380,7 @@ namespace CytaNo
             if (REC_Flag)
             {
                 //计时器的显示(在界面线程上画:Mono的文字绘制不能跨线程同时进行)
-                cameraWindow1.BeginInvoke(new MethodInvoker(() => cameraWindow1.CreateGraphics().DrawString((string)MessageResource[(object)"CameraControl_RecTime"],
+                cameraWindow1.BeginInvoke(new MethodInvoker(() => cameraWindow1.CreateGraphics().DrawString((string)MessageResource["CameraControl_RecTime"],
                     new Font("Consolas", 12), new SolidBrush(Color.Yellow), new PointF(5, 15))));
                 // The lock on objLock serialises frame writes with whatever else uses videoWriter
                 // under the same lock, since NewFrame can fire off the UI thread while recording

@@ -433,7 +433,7 @@ namespace CytaNo
             {
                 if (Constant.x_cam > pre_X_data)
                 {
-                    Gear7_data_Relative = Gear7_data_Relative + 2; ;
+                    Gear7_data_Relative = Gear7_data_Relative + 2;
                 }
                 else
                 {
@@ -492,8 +492,8 @@ namespace CytaNo
 
             // Gear7 and Gear8 are sent under the matching channel bytes 7 and 8, so renumbering a
             // gear also means changing these bytes.
-            byte[] cmd1 = RobotEngine.CreateData((byte)0x01, (byte)7, Convert.ToByte(data1));
-            byte[] cmd2 = RobotEngine.CreateData((byte)0x01, (byte)8, Convert.ToByte(data2));
+            byte[] cmd1 = RobotEngine.CreateData(0x01, 7, Convert.ToByte(data1));
+            byte[] cmd2 = RobotEngine.CreateData(0x01, 8, Convert.ToByte(data2));
 
             RobotEngine.SendCMD(cmd1);
             // Each LED is set to the value just sent, so the display matches what the robot was
@@ -557,8 +557,8 @@ namespace CytaNo
             }
             
 
-            byte[] cmd1 = RobotEngine.CreateData((byte)0x01, (byte)7, Convert.ToByte(data1));
-            byte[] cmd2 = RobotEngine.CreateData((byte)0x01, (byte)8, Convert.ToByte(data2));
+            byte[] cmd1 = RobotEngine.CreateData(0x01, 7, Convert.ToByte(data1));
+            byte[] cmd2 = RobotEngine.CreateData(0x01, 8, Convert.ToByte(data2));
 
             RobotEngine.SendCMD(cmd1);
             ledNumberX.LEDText = Gear7.Value.ToString();

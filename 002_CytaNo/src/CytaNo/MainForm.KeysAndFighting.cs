@@ -388,7 +388,7 @@ namespace CytaNo
                             Weapons.PlayShotVoice();
                             // The packet is built from 65, the weapon type and the hurt value,
                             // each cast to a byte. Type and Hurt must therefore fit in 0 to 255.
-                            RobotEngine.SendCMD(RobotEngine.CreateData((byte)65, (byte)this.Weapons.Type, (byte)this.Weapons.Hurt));
+                            RobotEngine.SendCMD(RobotEngine.CreateData(65, (byte)this.Weapons.Type, (byte)this.Weapons.Hurt));
                             this.Weapons.Count--;
                             // Blocks further shots until timer_shot has ticked 15 times.
                             RobotFightingConstant.FIGHTING_SHOOT_ENABLE = false;
@@ -711,7 +711,7 @@ namespace CytaNo
         {
             label_wrist.Text = Scrollbar_Wrist.Value.ToString();
             //通知下位机旋转舵机
-            RobotEngine.SendCMD(RobotEngine.CreateData((byte)1, (byte)3, System.Convert.ToByte(Scrollbar_Wrist.Value)));
+            RobotEngine.SendCMD(RobotEngine.CreateData(1, 3, System.Convert.ToByte(Scrollbar_Wrist.Value)));
             Gear3.Value = Scrollbar_Wrist.Value;
         }
     }

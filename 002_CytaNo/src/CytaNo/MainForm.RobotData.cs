@@ -522,7 +522,7 @@ namespace CytaNo
                 try
                 {
                     System.Diagnostics.Process Proc = new System.Diagnostics.Process();
-                    Proc.StartInfo.FileName = exeshell.ToString().Trim();
+                    Proc.StartInfo.FileName = exeshell.Trim();
                     Proc.Start();
                     // The UI thread stays blocked until the external process exits. Any exception,
                     // such as a missing file, is reported, and the form carries on.

@@ -80,7 +80,7 @@ namespace 机械手
                     // This is the direction from the right base pivot to the handle end. It is
                     // never vertical here because the handle X (150) differs from the pivot X
                     // (170).
-                    double k = (selectLine.Y2 - bottomLine.Y2) / (selectLine.X2 - bottomLine.X2); ;
+                    double k = (selectLine.Y2 - bottomLine.Y2) / (selectLine.X2 - bottomLine.X2);
                     double distanceOf02 = Math.Sqrt(Math.Pow(selectLine.X2 - bottomLine.X2, 2) + Math.Pow(selectLine.Y2 - bottomLine.Y2, 2));
                     // This is the law of cosines. It gives the distance along the base-to-handle
                     // line to the foot of the perpendicular from the elbow A2, so A2 is
@@ -116,7 +116,7 @@ namespace 机械手
 
                     // This mirrors the right side, using the left pivot and the left end of the
                     // handle. The step directions are swapped so the elbow opens to the left.
-                    double kL = (selectLine.Y1 - bottomLine.Y1) / (selectLine.X1 - bottomLine.X1); ;
+                    double kL = (selectLine.Y1 - bottomLine.Y1) / (selectLine.X1 - bottomLine.X1);
                     double distanceOf02L = Math.Sqrt(Math.Pow(selectLine.X1 - bottomLine.X1, 2) + Math.Pow(selectLine.Y1 - bottomLine.Y1, 2));
                     double distanceOfA0L = line1Length * ((Math.Pow(line1Length, 2) + Math.Pow(distanceOf02L, 2) - Math.Pow(line2Length, 2)) / (2.0 * line1Length * distanceOf02L));
                     double distanceOfAX2L = Math.Sqrt(Math.Pow(line1Length, 2) - Math.Pow(distanceOfA0L, 2));

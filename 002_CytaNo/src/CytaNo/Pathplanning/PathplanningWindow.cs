@@ -154,7 +154,7 @@ namespace CytaNo.Pathplanning
             this.comboBox1.SelectedIndex = 5;
             // Subscribes to the main form's path callback. FormClosing removes it, so the pair
             // must stay matched.
-            mf = (MainForm)(object)Constant.mainform;
+            mf = (MainForm)Constant.mainform;
             mf.Setpathpainningcallbackvalue += new MainForm.SetPathPainningDataValue(this.PathpainningCallBack);
             MultiLanguage.getNames(this);
         }
@@ -286,7 +286,7 @@ namespace CytaNo.Pathplanning
                     double angle = Math.Atan2(b, a) * 180 / Math.PI;
                     // Atan2 returns -180 to 180 degrees, for example a=0, b=10 gives 90.
                     // Convert.ToInt16 rounds to the nearest integer.
-                    this.Angle.Add((int)Convert.ToInt16(angle));
+                    this.Angle.Add(Convert.ToInt16(angle));
                     //求出直线长度
                     this.LineLength.Add(Convert.ToInt32(Math.Sqrt(a * a + b * b)));
                 }
