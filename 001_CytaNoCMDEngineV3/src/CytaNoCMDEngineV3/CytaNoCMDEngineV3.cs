@@ -327,7 +327,7 @@ namespace CytaNoCMDEngineV3
             {
                 // ControlType selects the transport: 0 is TCP through ns, 1 is the serial port
                 // Constant.BTCom. Any other value shows a message and returns false.
-                if (Constant.ControlType == 0)
+                if (Constant.ControlType == (int)Constant.ControlMode.WiFiMode)
                 {
                     // TCP sends run on a fresh thread per call and return true before the write
                     // happens. Two quick calls can therefore reach the stream in either order, and
@@ -344,7 +344,7 @@ namespace CytaNoCMDEngineV3
                     thr.Start();
                     return true;
                 }
-                else if (Constant.ControlType == 1)
+                else if (Constant.ControlType == (int)Constant.ControlMode.BlueToothMode)
                 {
                     // The serial path writes on the calling thread, unlike the TCP path. A
                     // malformed string gives null here, nothing is written and false is returned.
@@ -380,7 +380,7 @@ namespace CytaNoCMDEngineV3
         {
             if (UC_connected && byteData != null)
             {
-                if (Constant.ControlType == 0)
+                if (Constant.ControlType == (int)Constant.ControlMode.WiFiMode)
                 {
                     Thread thr1 = new Thread(delegate()
                     {
@@ -389,7 +389,7 @@ namespace CytaNoCMDEngineV3
                     thr1.Start();
                     return true;
                 }
-                else if (Constant.ControlType == 1)
+                else if (Constant.ControlType == (int)Constant.ControlMode.BlueToothMode)
                 {
                     SendDataInComm(Constant.BTCom, byteData);
                     return true;
@@ -418,7 +418,7 @@ namespace CytaNoCMDEngineV3
             byte[] byteData = HexStringToByteArray("FF010020FF");
             if (UC_connected)
             {
-                if (Constant.ControlType == 0)
+                if (Constant.ControlType == (int)Constant.ControlMode.WiFiMode)
                 {
                     Thread thrSend = new Thread(delegate()
                     {
@@ -426,7 +426,7 @@ namespace CytaNoCMDEngineV3
                     });
                     thrSend.Start();
                 }
-                else if (Constant.ControlType == 1)
+                else if (Constant.ControlType == (int)Constant.ControlMode.BlueToothMode)
                 {
                     // This runs on the heartbeat thread: a port that is closed or unplugged must
                     // not end the process. The heartbeat is skipped and the next one goes out

@@ -139,19 +139,19 @@ namespace CytaNo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void 无准星ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Constant.SignalType = 0;
+            Constant.SignalType = (int)Constant.SignalMode.None;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void 十字准星ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Constant.SignalType = 1;
+            Constant.SignalType = (int)Constant.SignalMode.Cross;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void 圆形准星ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Constant.SignalType = 2;
+            Constant.SignalType = (int)Constant.SignalMode.Circle;
         }
         #endregion
         /// <summary>
@@ -201,7 +201,7 @@ namespace CytaNo
         {
             // The joystick can only be switched on when ControlType is 0 or 1. Any other type
             // shows a warning and leaves the check state unchanged.
-            if (Constant.ControlType != 0 && Constant.ControlType != 1)
+            if (Constant.ControlType != (int)Constant.ControlMode.WiFiMode && Constant.ControlType != (int)Constant.ControlMode.BlueToothMode)
             {
                 MessageBox.Show(GetMessageResource()["notuse"], GetMessageResource()["joystick"], MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
@@ -377,7 +377,7 @@ namespace CytaNo
         {
             // With ControlType 2 a mouse press never starts a drag, so the servos do not follow
             // the mouse.
-            if (Constant.ControlType != 2)
+            if (Constant.ControlType != (int)Constant.ControlMode.None)
             {
                 IsMoving = true;
             }
@@ -403,12 +403,12 @@ namespace CytaNo
                 if (IsMoving && (MjpgFlag == true))//按下鼠标摄像窗口才发送相对的的指令
                 {
                     //相对方式
-                    if (Constant.CameraType == 1)
+                    if (Constant.CameraType == (int)Constant.CameraMode.Relative)
                     {
                         CalCameraWindowByRelative(e);
                     }
                     //绝对方式
-                    else if (Constant.CameraType == 2)
+                    else if (Constant.CameraType == (int)Constant.CameraMode.Absolute)
                     {
                         CalCameraWindowAbsulote(e);
                     }
@@ -589,7 +589,7 @@ namespace CytaNo
             {
                 RobotEngine.DrawStanderLine(e.Graphics, cameraWindow1.Width, cameraWindow1.Height, 2);
             }
-            if (Constant.CameraType != 0 && MjpgFlag)
+            if (Constant.CameraType != (int)Constant.CameraMode.None && MjpgFlag)
             {
                 // FirstMoving is used for a single paint only. After that the marker follows
                 // Constant.x_cam and Constant.y_cam.

@@ -357,7 +357,7 @@ namespace CytaNo
         private void ResetRobotWarriorsValue()
         {
             RobotFightingConstant.FIGHTING_MODE = false;
-            Constant.SignalType = 0;
+            Constant.SignalType = (int)Constant.SignalMode.None;
             this.Cursor = Cursors.Default;
 
             //RobotWarriors
@@ -620,7 +620,7 @@ namespace CytaNo
 
         private void 相对位置控制云台ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Constant.CameraType = 1;
+            Constant.CameraType = (int)Constant.CameraMode.Relative;
             this.FirstMoving = true;
         }
 
@@ -639,13 +639,13 @@ namespace CytaNo
 
         private void 不开启鼠标控制云台ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Constant.CameraType = 0;
+            Constant.CameraType = (int)Constant.CameraMode.None;
             this.CameraWindowInit();
         }
 
         private void 绝对位置控制云台ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Constant.CameraType = 2;
+            Constant.CameraType = (int)Constant.CameraMode.Absolute;
             this.FirstMoving = true;
         }
 
@@ -658,7 +658,7 @@ namespace CytaNo
                 RoboWarriors_Form = new RoboWarriors_Client();
                 RoboWarriors_Form.Show();
                 //切换为军事对战模式
-                CytaNoCMDEngineV3.Constant.SignalType = 1;
+                CytaNoCMDEngineV3.Constant.SignalType = (int)CytaNoCMDEngineV3.Constant.SignalMode.Cross;
                 RobotFightingConstant.FIGHTING_MODE = true;
                 InitRobotWarriorsValue();
                 this.cameraWindow1.ContextMenuStrip = null;
@@ -677,7 +677,7 @@ namespace CytaNo
         private void 原地复活ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             //切换为军事对战模式
-            CytaNoCMDEngineV3.Constant.SignalType = 1;
+            CytaNoCMDEngineV3.Constant.SignalType = (int)CytaNoCMDEngineV3.Constant.SignalMode.Cross;
             RobotFightingConstant.FIGHTING_MODE = true;
             InitRobotWarriorsValue();
 

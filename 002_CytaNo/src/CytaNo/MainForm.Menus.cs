@@ -40,7 +40,7 @@ namespace CytaNo
 		{
 			// The language is written as the default before it is loaded, so the next start uses
 			// the same choice.
-			MultilangXML.MultiLanguage.lang = "English";
+			MultilangXML.MultiLanguage.lang = MultilangXML.MultiLanguage.en_us;
 			MultilangXML.MultiLanguage.WriteDefaultLanguage(MultilangXML.MultiLanguage.lang);
 			// A single chained assignment, so this form and the engine share the same resource
 			// table for the new language.
@@ -65,7 +65,7 @@ namespace CytaNo
 
 		private void 中文默认ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			MultilangXML.MultiLanguage.lang = "中文";
+			MultilangXML.MultiLanguage.lang = MultilangXML.MultiLanguage.zh_cn;
 			MultilangXML.MultiLanguage.WriteDefaultLanguage(MultilangXML.MultiLanguage.lang);
 			Constant.MessageResource_Engine = (this.MessageResource = MultilangXML.MultiLanguage.ReadResource(base.Name, MultilangXML.MultiLanguage.lang));
 			foreach (Form form in Application.OpenForms)

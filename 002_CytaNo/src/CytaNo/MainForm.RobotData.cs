@@ -545,7 +545,7 @@ namespace CytaNo
         /// <param name="e"></param>
         private void wIFIModeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Constant.ControlType == 0)
+            if (Constant.ControlType == (int)Constant.ControlMode.WiFiMode)
                 return;
                 
             if (Constant.BTCom != null && Constant.BTCom.IsOpen)
@@ -557,8 +557,8 @@ namespace CytaNo
             Systemstatus.Text = (string)MessageResource["ReConnectPrompt"];
             // A failed Wi-Fi connection sets ControlType to 2. It does not fall back to Bluetooth,
             // which was closed above.
-            Constant.ControlType = RobotEngine.InitWIFISocket(Constant.ControlIp, Constant.Port) ? 0 : 2;
-            if (Constant.ControlType == 0)
+            Constant.ControlType = RobotEngine.InitWIFISocket(Constant.ControlIp, Constant.Port) ? (int)Constant.ControlMode.WiFiMode : (int)Constant.ControlMode.None;
+            if (Constant.ControlType == (int)Constant.ControlMode.WiFiMode)
             {
                 RobotEngine.InitHeartPackage();
                 Systemstatus.Text = (string)MessageResource["WifiSuccessPrompt"];
@@ -585,7 +585,7 @@ namespace CytaNo
         private void BluetoothToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // ControlType 1 means Bluetooth is already selected, so nothing is done.
-            if (1 == Constant.ControlType)
+            if ((int)Constant.ControlMode.BlueToothMode == Constant.ControlType)
                 return;
             //初始化链路
             if (Constant.BTCom == null)
@@ -617,7 +617,7 @@ namespace CytaNo
                 return;
             }
             //初始化
-            Constant.ControlType = 1;
+            Constant.ControlType = (int)Constant.ControlMode.BlueToothMode;
             speedMeterLeft.Value = 100;
             speedMeterRight.Value = 100;
             ledNumber.IsFlash = false;

@@ -16,7 +16,7 @@ namespace CytaNo.Fighting
 
         public Bazooka()
         {
-            base.Type = 2;
+            base.Type = (int)AmmoType.Bazooka;
             base.Name = "火箭炮";
             base.Count = 8;
             base.Hurt = 3;

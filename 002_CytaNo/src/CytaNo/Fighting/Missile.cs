@@ -16,7 +16,7 @@ namespace CytaNo.Fighting
 
         public Missile()
         {
-            base.Type = 3;
+            base.Type = (int)AmmoType.Missile;
             base.Name = "导弹";
             base.Count = 3;
             base.Hurt = 5;

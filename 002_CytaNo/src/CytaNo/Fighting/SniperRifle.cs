@@ -16,9 +16,9 @@ namespace CytaNo.Fighting
 
         public SniperRifle()
         {
-            base.Type = 1;
+            base.Type = (int)AmmoType.SniperRifle;
             base.Name = "狙击步枪";
-            base.Count = 0x23;
+            base.Count = 35;
             base.Hurt = 1;
         }
 
