@@ -317,7 +317,7 @@ namespace CytaNo
 
                     
                 }
-                else if (CallbackDataValue[0] == 0x43)//战士机复位数据包（C）
+                else if (CallbackDataValue[0] == RobotFightingConstant.FIGHTING_INITDATA_CMD)//战士机复位数据包（C）
                 {
                     InitRobotWarriorsValue();
                 }
