@@ -6,7 +6,6 @@ namespace CytaNoCMDEngineV3
     {
         static RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider();
         static byte[] buffer = new byte[4];
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int NextNonNegative()
         {
             rng.GetBytes(buffer);
@@ -14,7 +13,6 @@ namespace CytaNoCMDEngineV3
             if (value < 0) value = -value;
             return value;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int NextBounded(int max)
         {
             rng.GetBytes(buffer);
@@ -30,7 +28,6 @@ namespace CytaNoCMDEngineV3
         /// <param name="min">最小值</param>
         /// <param name="max">最大值</param>
         /// <returns>随机数字</returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int NextRange(int min, int max)
         {
             int result = NextBounded(max - min) + min;
@@ -42,7 +39,6 @@ namespace CytaNoCMDEngineV3
         /// <summary>
         /// 对数据加扰，并在末尾追加两个随机值
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static byte[] Scramble(byte[] data)
         {
 

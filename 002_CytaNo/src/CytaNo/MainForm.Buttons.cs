@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using MultilangXML;
 using CytaNo.Common;
@@ -10,7 +9,6 @@ namespace CytaNo
 {
     public partial class MainForm : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cameraWindow1_DoubleClick(object sender, System.EventArgs e)
         {
             // Enlarging one view only happens in four-view mode; in single-view mode a double
@@ -61,7 +59,6 @@ namespace CytaNo
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cameraWindow2_DoubleClick(object sender, System.EventArgs e)
         {
             // Same steps as cameraWindow1_DoubleClick, enlarging window 2 and hiding windows 1, 3
@@ -102,7 +99,6 @@ namespace CytaNo
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cameraWindow3_DoubleClick(object sender, System.EventArgs e)
         {
             // Same steps as cameraWindow1_DoubleClick, enlarging window 3 and hiding windows 1, 2
@@ -142,7 +138,6 @@ namespace CytaNo
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cameraWindow4_DoubleClick(object sender, System.EventArgs e)
         {
             // Same steps as cameraWindow1_DoubleClick, enlarging window 4 and hiding windows 1, 2
@@ -183,7 +178,6 @@ namespace CytaNo
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Gear1_Scroll(object sender, ScrollEventArgs e)
         {
             // Each slider handler forwards its Turn control, the slider itself, the number display
@@ -191,42 +185,36 @@ namespace CytaNo
             UtilMethod.GearsSendCommand(Gear1Turn, Gear1, ledNumber, RobotEngine);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Gear2_Scroll(object sender, ScrollEventArgs e)
         {
             UtilMethod.GearsSendCommand(Gear2Turn, Gear2, ledNumber, RobotEngine);
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Gear3_Scroll(object sender, ScrollEventArgs e)
         {
             UtilMethod.GearsSendCommand(Gear3Turn, Gear3, ledNumber, RobotEngine);
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Gear4_Scroll(object sender, ScrollEventArgs e)
         {
             UtilMethod.GearsSendCommand(Gear4Turn, Gear4, ledNumber, RobotEngine);
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Gear5_Scroll(object sender, ScrollEventArgs e)
         {
             UtilMethod.GearsSendCommand(Gear5Turn, Gear5, ledNumber, RobotEngine);
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Gear6_Scroll(object sender, ScrollEventArgs e)
         {
             UtilMethod.GearsSendCommand(Gear6Turn, Gear6, ledNumber, RobotEngine);
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Gear7_Scroll(object sender, ScrollEventArgs e)
         {
             // Gears 7 and 8 pass ledNumberX and ledNumberY plus cameraWindow1 instead of the
@@ -236,63 +224,54 @@ namespace CytaNo
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Gear8_Scroll(object sender, ScrollEventArgs e)
         {
             UtilMethod.GearsSendCommand(Gear8Turn, Gear8, ledNumberY, RobotEngine, cameraWindow1);
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Gear9_Scroll(object sender, ScrollEventArgs e)
         {
             UtilMethod.GearsSendCommand(Gear9Turn, Gear9, ledNumber, RobotEngine);
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Gear10_Scroll(object sender, ScrollEventArgs e)
         {
             UtilMethod.GearsSendCommand(Gear10Turn, Gear10, ledNumber, RobotEngine);
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Gear11_Scroll(object sender, ScrollEventArgs e)
         {
             UtilMethod.GearsSendCommand(Gear11Turn, Gear11, ledNumber, RobotEngine);
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Gear12_Scroll(object sender, ScrollEventArgs e)
         {
             UtilMethod.GearsSendCommand(Gear12Turn, Gear12, ledNumber, RobotEngine);
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Gear13_Scroll(object sender, ScrollEventArgs e)
         {
             UtilMethod.GearsSendCommand(Gear13Turn, Gear13, ledNumber, RobotEngine);
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Gear14_Scroll(object sender, ScrollEventArgs e)
         {
             UtilMethod.GearsSendCommand(Gear14Turn, Gear14, ledNumber, RobotEngine);
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Gear15_Scroll(object sender, ScrollEventArgs e)
         {
             UtilMethod.GearsSendCommand(Gear15Turn, Gear15, ledNumber, RobotEngine);
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Gear16_Scroll(object sender, ScrollEventArgs e)
         {
             UtilMethod.GearsSendCommand(Gear16Turn, Gear16, ledNumber, RobotEngine);
@@ -300,7 +279,6 @@ namespace CytaNo
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnLightSwitch_Click(object sender, EventArgs e)
         {
             // The button's Checked state has already toggled when Click fires, so checked means
@@ -317,7 +295,6 @@ namespace CytaNo
 
 
         #region ButtonWithSpeakerEvent 注释：扬声器
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ButtonSpeaker_MouseDown(object sender, MouseEventArgs e)
         {
             // The beeper sounds only while the mouse is held down: MouseDown sends the on command
@@ -325,7 +302,6 @@ namespace CytaNo
             RobotEngine.SendCMD(Constant.CMD_BeepOn);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ButtonSpeaker_MouseUp(object sender, MouseEventArgs e)
         {
             // If the release happens outside the button this event may not arrive, which would
@@ -336,14 +312,12 @@ namespace CytaNo
 
         #region ServoControl
         //云台舵机控制-恢复舵机初始状态
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnGearsRegual_Click(object sender, EventArgs e)
         {
             // The calibration command returns the pan-tilt servos to their initial positions.
             RobotEngine.SendCMD(Constant.CMD_Servo_Calibration);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ChangeGearCallBack(bool topmost)
         {
             // The topmost argument is not used; every callback simply re-initialises the gear
@@ -351,7 +325,6 @@ namespace CytaNo
             GearsInit();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnGearStandby_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Servo_Reset);
@@ -359,7 +332,6 @@ namespace CytaNo
         #endregion
 
         #region TakePhotos
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnTakePhotos_Click(object sender, EventArgs e)
         {
             // The photo is taken from camera window 1's last frame and saved under
@@ -371,7 +343,6 @@ namespace CytaNo
 
         #region CameraContrlForPalce
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void camera_NewFrame(object sender, EventArgs e)
         {
 
@@ -397,7 +368,6 @@ namespace CytaNo
 
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnWIFIControl_Click(object sender, EventArgs e)
         {
             new WIFIControl().Show();
@@ -405,7 +375,6 @@ namespace CytaNo
 
         #region ButtonRadarEvent
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void buttonRadar_Click(object sender, EventArgs e)
         {
             if (buttonRadar.Checked == true)
@@ -428,7 +397,6 @@ namespace CytaNo
 
         #region UserCustomBtn
         //动作区按键0:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom1_Click(object sender, EventArgs e)
         {
             // Each custom button sends its own fixed command; button N maps to CMD_CustomN, so the
@@ -438,7 +406,6 @@ namespace CytaNo
         }
 
         //动作区按键1:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom2_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom2);
@@ -446,7 +413,6 @@ namespace CytaNo
         }
 
         //动作区按键2:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom3_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom3);
@@ -454,7 +420,6 @@ namespace CytaNo
         }
 
         //动作区按键3:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom4_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom4);
@@ -462,7 +427,6 @@ namespace CytaNo
         }
 
         //动作区按键4:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom5_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom5);
@@ -470,7 +434,6 @@ namespace CytaNo
         }
 
         //动作区按键5:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom6_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom6);
@@ -478,7 +441,6 @@ namespace CytaNo
         }
 
         //动作区按键6:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom7_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom7);
@@ -486,7 +448,6 @@ namespace CytaNo
         }
 
         //动作区按键7:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom8_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom8);
@@ -494,7 +455,6 @@ namespace CytaNo
         }
 
         //动作区按键8:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom9_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom9);
@@ -502,7 +462,6 @@ namespace CytaNo
         }
 
         //动作区按键9:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom10_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom10);
@@ -510,7 +469,6 @@ namespace CytaNo
         }
 
         //动作区按键10:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom11_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom11);
@@ -518,7 +476,6 @@ namespace CytaNo
         }
 
         //动作区按键11:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom12_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom12);
@@ -526,7 +483,6 @@ namespace CytaNo
         }
 
         //动作区按键12:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom13_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom13);
@@ -534,7 +490,6 @@ namespace CytaNo
         }
 
         //动作区按键13:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom14_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom14);
@@ -542,47 +497,40 @@ namespace CytaNo
         }
 
         //动作区按键14:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom15_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom15);
         }
 
         //动作区按键15:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom16_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom16);
         }
         //动作区按键16:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom17_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom17);
         }
 
         //动作区按键17:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom18_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom18);
         }
 
         //动作区按键18:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom19_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom19);
         }
 
         //动作区按键19:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom20_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom20);
         }
          //动作区按键20:CLICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCustom21_Click(object sender, EventArgs e)
         {
             RobotEngine.SendCMD(Constant.CMD_Custom21);
@@ -590,7 +538,6 @@ namespace CytaNo
         #endregion
 
         #region SPEEDMETERCONTROL
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void speedMeterLeft_ValueChanged(object sender, EventArgs e)
         {
             // The packet is built from three bytes: 0x02 as the command group, 0x01 for the left
@@ -601,7 +548,6 @@ namespace CytaNo
         }
 
         #region SPEEDMETERCONTROLRight
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void speedMeterRight_ValueChanged(object sender, EventArgs e)
         {
             // Same layout as the left meter with 0x02 selecting the right motor; Convert.ToByte
@@ -617,7 +563,6 @@ namespace CytaNo
 
         #region RC_CONTROL
         #region indicatorLED
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void RCLED_Flash_ON()
         {
             // Blink state shows that an infrared remote action is in progress; RCLED_Flash_OFF
@@ -626,13 +571,11 @@ namespace CytaNo
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void RCLED_Flash_OFF()
         {
             lbLedRC.State = LBSoft.IndustrialCtrls.Leds.LBLed.LedState.Off;
         }
         #endregion
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ButtonLearnOrSend_Click(object sender, EventArgs e)
         {
 
@@ -642,7 +585,6 @@ namespace CytaNo
 
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ButtonRCUP_Click(object sender, EventArgs e)
         {
             // ButtonLearnOrSend is the mode switch for every remote-key handler below: checked
@@ -660,7 +602,6 @@ namespace CytaNo
 
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ButtonRCLEFT_Click(object sender, EventArgs e)
         {
 
@@ -678,7 +619,6 @@ namespace CytaNo
 
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ButtonRCRIGHT_Click(object sender, EventArgs e)
         {
             // Right key, with the learn or send choice set by ButtonLearnOrSend.
@@ -692,7 +632,6 @@ namespace CytaNo
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ButtonRCDOWN_Click(object sender, EventArgs e)
         {
             // Down key, with the learn or send choice set by ButtonLearnOrSend.
@@ -708,7 +647,6 @@ namespace CytaNo
 
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ButtonChannelUP_Click(object sender, EventArgs e)
         {
             // Channel up, with the learn or send choice set by ButtonLearnOrSend.
@@ -723,7 +661,6 @@ namespace CytaNo
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ButtonChannelDOWN_Click(object sender, EventArgs e)
         {
             // Channel down, with the learn or send choice set by ButtonLearnOrSend.
@@ -737,7 +674,6 @@ namespace CytaNo
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ButtonBACK_Click(object sender, EventArgs e)
         {
             // Back key, with the learn or send choice set by ButtonLearnOrSend.
@@ -750,7 +686,6 @@ namespace CytaNo
                 RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_BACK_SEND));
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ButtonVolumeUP_Click(object sender, EventArgs e)
         {
             // Volume up, with the learn or send choice set by ButtonLearnOrSend.
@@ -763,7 +698,6 @@ namespace CytaNo
                 RobotEngine.SendCMD(ConfigTools.ReadConfig(Constant.RC_VOLUMEUP_SEND));
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ButtonVolumeDOWN_Click(object sender, EventArgs e)
         {
             // Volume down, with the learn or send choice set by ButtonLearnOrSend.
@@ -777,7 +711,6 @@ namespace CytaNo
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ButtonOK_Click(object sender, EventArgs e)
         {
             // OK key, with the learn or send choice set by ButtonLearnOrSend.

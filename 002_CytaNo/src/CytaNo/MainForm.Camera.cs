@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -29,7 +28,6 @@ namespace CytaNo
     {
         #region 攻擊目標設定
         #region 選擇M1的檢測方式
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void SetMotionDetector()
         {
             // 先获取当前窗口的摄像头
@@ -51,7 +49,6 @@ namespace CytaNo
                 camera.Unlock();
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 探测模式1ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             detector = new MotionDetector1(); // 探测器1
@@ -60,7 +57,6 @@ namespace CytaNo
             SetMotionDetector(); // 选择当前探测器
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 探测模式2ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             detector = new MotionDetector2();// 探测器2
@@ -68,7 +64,6 @@ namespace CytaNo
             SetMotionDetector();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 探测模式3ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             detector = new MotionDetector3();//探测器3
@@ -77,8 +72,6 @@ namespace CytaNo
             SetMotionDetector();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-
         private void 探测模式4ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             detector = new MotionDetector3Optimized();//探测器4
@@ -86,15 +79,12 @@ namespace CytaNo
             SetMotionDetector();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-
         private void 探测模式5ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             detector = new MotionDetector4();//探测器5
             detectorType = 5;
             SetMotionDetector();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
 
         private void 视频效果ToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
         {
@@ -119,7 +109,6 @@ namespace CytaNo
         }
         #endregion
         #region 鼠标带动云台和准星
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SightTypeToolStripMenuItem_DropDownOpened(object sender, EventArgs e)
         {
             // 检测有哪几个是选中状态
@@ -136,19 +125,16 @@ namespace CytaNo
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 无准星ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Constant.SignalType = (int)Constant.SignalMode.None;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 十字准星ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Constant.SignalType = (int)Constant.SignalMode.Cross;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 圆形准星ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Constant.SignalType = (int)Constant.SignalMode.Circle;
@@ -158,7 +144,6 @@ namespace CytaNo
         /// 打开：鼠标带动云台，需要设置成单击模式
         /// 关闭：鼠标不带动云台，需要设置成长按模式
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 鼠标云台ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Turning this off sets FirstMoving, so the next paint draws the marker at the window
@@ -179,7 +164,6 @@ namespace CytaNo
             }
         }
         #region 有线短线按钮
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CheckLineToolStripMenuItem_Click(object sender, EventArgs e)
         {
                 if (CheckLineToolStripMenuItem.Checked)
@@ -196,7 +180,6 @@ namespace CytaNo
         /// <summary>
         /// 启动手柄控制功能
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 手柄控制ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The joystick can only be switched on when ControlType is 0 or 1. Any other type
@@ -224,7 +207,6 @@ namespace CytaNo
         }
         #endregion
         #region 帮助信息
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 帮助ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             HelpForm hf = new HelpForm();
@@ -232,7 +214,6 @@ namespace CytaNo
         }
         #endregion
         #region 关于
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 关于ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AboutForm formA = new AboutForm();
@@ -245,7 +226,6 @@ namespace CytaNo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ButtonOpenVideo_Click(object sender, EventArgs e)
         {
             if (ButtonOpenVideo.Checked)//打开视频
@@ -280,7 +260,6 @@ namespace CytaNo
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OpenMJPEG()
         {
             //根据摄像头链接（配置文件）打开摄像头
@@ -304,7 +283,6 @@ namespace CytaNo
         /// 開啟視訊串流
         /// </summary>
         /// <param name="source"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OpenVideoSource(IVideoSource source, motion.CameraWindow mCameraWindow)
         {
 
@@ -335,8 +313,6 @@ namespace CytaNo
             this.Cursor = Cursors.Default;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-
         private void CloseFile()
         {
             // Invoke runs synchronously on the UI thread, so CamerasClosing finishes before the
@@ -351,7 +327,6 @@ namespace CytaNo
             this.Invoke(new EventHandler(CamerasClosed));
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void StopCamera(motion.CameraWindow mCameraWindow)
         {
             Camera camera = mCameraWindow.Camera;
@@ -372,7 +347,6 @@ namespace CytaNo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cameraWindow1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             // With ControlType 2 a mouse press never starts a drag, so the servos do not follow
@@ -383,7 +357,6 @@ namespace CytaNo
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cameraWindow1_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             // In fighting mode, dragging with the right button always uses relative control and
@@ -419,7 +392,6 @@ namespace CytaNo
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CalCameraWindowByRelative(System.Windows.Forms.MouseEventArgs e)
         {
             Constant.x_cam = e.X;
@@ -503,7 +475,6 @@ namespace CytaNo
             ledNumberY.LEDText = Gear8.Value.ToString();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CalCameraWindowAbsulote(System.Windows.Forms.MouseEventArgs e)
         {
             double GradeX = 180;
@@ -566,14 +537,12 @@ namespace CytaNo
             ledNumberY.LEDText = Gear8.Value.ToString();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cameraWindow1_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             // Releasing any button ends the drag, whichever button started it.
             IsMoving = false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cameraWindow1_Paint(object sender, PaintEventArgs e)
         {
             //描绘出相对中心角度
@@ -636,7 +605,6 @@ namespace CytaNo
         #endregion
 
         #region 窗口播放切换
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnPIP_Click(object sender, EventArgs e)
         {
             // The button switches between views. Its text shows the view the next click will go
@@ -686,7 +654,6 @@ namespace CytaNo
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void AdjustCameraWindowInFourPalace()
         {
 
@@ -735,7 +702,6 @@ namespace CytaNo
             this.tabControlPanel5.Controls.Add(cameraWindow4);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void AdjustCameraWindowInNormal()
         {
             tabItem14.Visible = true;

@@ -4,7 +4,6 @@ namespace CytaNo
 {
     public partial class MainForm : Form
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void InitializeComponentPart3()
         {
             this.btnCustom10.Size = new System.Drawing.Size(135, 50);

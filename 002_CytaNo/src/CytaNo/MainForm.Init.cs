@@ -60,7 +60,6 @@ namespace CytaNo
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void robotFighting_DropBlood(string bloodData)
         {
             // Element 1 is read below as the command byte, so the decoded data needs at least two
@@ -94,7 +93,6 @@ namespace CytaNo
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void FirstRunInit()
         {
             // Any stored value other than "1" after trimming, including empty, shows the language
@@ -110,7 +108,6 @@ namespace CytaNo
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Wizardwindow_LanguageChosenCallback(string lang)
         {
             // Only "zh-cn" selects Chinese; every other value, including null, falls back to
@@ -173,7 +170,6 @@ namespace CytaNo
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void GearsTurnInit()
         {
 
@@ -215,7 +211,6 @@ namespace CytaNo
         /// <summary>
         /// 保存各舵机转向设置
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetGearsTurn()
         {
             // Values are written as "1" or "0", matching what GearsTurnInit reads back as checked.
@@ -237,7 +232,6 @@ namespace CytaNo
             ConfigTools.SaveConfig(Constant.CONFIG_GEAR16_TURN, Gear16Turn.Checked ? "1" : "0");
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CameraWindowInit()
         {
             // The centre of the camera view, shifted by 10 pixels on each axis; a 640 by 480 view
@@ -247,7 +241,6 @@ namespace CytaNo
         }
 
         //LED 数字显示控件
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void LEDNumberDisInit()
         {
             #region LED 控件
@@ -272,7 +265,6 @@ namespace CytaNo
             #endregion
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ScreenInit()
         {
             // The display is switched only when the setting is exactly "1".
@@ -283,7 +275,6 @@ namespace CytaNo
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CustomButtonInit()
         {
             // A missing name falls back to "Custom1"; the command read has no fallback given.

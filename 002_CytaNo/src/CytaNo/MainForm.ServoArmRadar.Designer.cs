@@ -7,7 +7,6 @@ namespace CytaNo
 {
     public partial class MainForm : Form
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponentPart2()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(MainForm));
