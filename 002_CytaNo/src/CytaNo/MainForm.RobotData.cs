@@ -220,51 +220,43 @@ namespace CytaNo
                         {
 
 
-                            if (true)
+                            txtMileageCoefficient.Text = Config_mileage_coefficient.Text;
+                            CytaNoCMDEngineV3.Constant.MileageCoefficient = Convert.ToInt32((Config_mileage_coefficient.Text == "" ? "0" : Config_mileage_coefficient.Text));
+
+                            // An empty coefficient box counts as 0. The val != 0 test below
+                            // then skips the update, so there is no division by zero.
+                            int val = Convert.ToInt32((Config_mileage_coefficient.Text == "" ? "0" : Config_mileage_coefficient.Text));
+
+                            if (val != 0)
                             {
-                                txtMileageCoefficient.Text = Config_mileage_coefficient.Text;
-                                CytaNoCMDEngineV3.Constant.MileageCoefficient = Convert.ToInt32((Config_mileage_coefficient.Text == "" ? "0" : Config_mileage_coefficient.Text));
-                            }
-
-
-
-
-                            {
-                                // An empty coefficient box counts as 0. The val != 0 test below
-                                // then skips the update, so there is no division by zero.
-                                int val = Convert.ToInt32((Config_mileage_coefficient.Text == "" ? "0" : Config_mileage_coefficient.Text));
-
-                                if (val != 0)
+                                int dis = Miles / val;
+                                // The part after the point is the remainder in thousandths of
+                                // val. Worked example: val=1000 and Miles=2345 give dis=2 and a
+                                // fraction of (2345-2000)*1000/1000=345, so "2.345" is shown.
+                                label135.Text = dis.ToString() + '.' + String.Format("{0:D3}", (Miles - dis * val) * 1000 / val);
+                                label137.Text = Miles.ToString();
+                                //行驶标定计算
+                                if (MoveDis==false)
                                 {
-                                    int dis = Miles / val;
-                                    // The part after the point is the remainder in thousandths of
-                                    // val. Worked example: val=1000 and Miles=2345 give dis=2 and a
-                                    // fraction of (2345-2000)*1000/1000=345, so "2.345" is shown.
-                                    label135.Text = dis.ToString() + '.' + String.Format("{0:D3}", (Miles - dis * val) * 1000 / val);
-                                    label137.Text = Miles.ToString();
-                                    //行驶标定计算
-                                    if (MoveDis==false)
-                                    {
-                                        // This branch runs while MoveDis is false. It keeps
-                                        // label138 at the current distance in thousandths of a
-                                        // unit, and the other branch uses that as its reference.
-                                        label138.Text = string.Format("{0:F2}", ((dis) / 1000.0));
-                                        label139.Text = Miles.ToString();
-                                    }
-                                    else
-                                    {
-                                        double currentDistance = (dis) / 1000.0;
-                                        if (VoiceLogor.m_robot_tStatus == "Y" || VoiceLogor.m_robot_tStatus == "y")
-                                        {
-                                            // The value shown is the distance covered since
-                                            // label138 was last recorded. It only updates when
-                                            // m_robot_tStatus is "Y" or "y", and label138 must
-                                            // still hold text that parses as a double.
-                                            label140.Text = string.Format("{0:F2}", currentDistance - Convert.ToDouble(label138.Text));
-                                        }
-                                    }
-
+                                    // This branch runs while MoveDis is false. It keeps
+                                    // label138 at the current distance in thousandths of a
+                                    // unit, and the other branch uses that as its reference.
+                                    label138.Text = string.Format("{0:F2}", ((dis) / 1000.0));
+                                    label139.Text = Miles.ToString();
                                 }
+                                else
+                                {
+                                    double currentDistance = (dis) / 1000.0;
+                                    if (VoiceLogor.m_robot_tStatus == "Y" || VoiceLogor.m_robot_tStatus == "y")
+                                    {
+                                        // The value shown is the distance covered since
+                                        // label138 was last recorded. It only updates when
+                                        // m_robot_tStatus is "Y" or "y", and label138 must
+                                        // still hold text that parses as a double.
+                                        label140.Text = string.Format("{0:F2}", currentDistance - Convert.ToDouble(label138.Text));
+                                    }
+                                }
+
                             }
 
 
